@@ -1,0 +1,35 @@
+using System;
+
+namespace QUASAREL.Common.Generators.Abstract.Characters
+{
+    /// <summary>
+    /// Subclasses must keep Count equal to All.Length, since Rand indexes All using Count.
+    /// </summary>
+    public abstract class Pool : Interfaces.Characters.IPool
+    {
+        public abstract int Count { get; }
+        public abstract string All { get; }
+
+        private Random rand = null;
+
+        public Pool()
+        {
+            // Each instance gets its own generator, seeded from the clock.
+            rand = new Random((int) System.DateTime.Now.Ticks);
+        }
+
+        public Char At(int index)
+        {
+            Verify.AbsoluteRange(index, -1, Count, "index");
+            Verify.Reference(All, "All");
+            return All[index];
+        }
+
+        public Char Rand()
+        {
+            Verify.Reference(All, "All");
+            // Next(Count) returns 0 to Count-1.
+            return All[(int)rand.Next(Count)];	// Random < Max
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace QUASAREL.Common.UI.Controls.NotificationDialog
+{
+    /// <summary>
+    /// One row of the progress grid, keyed by the caller's object.
+    /// </summary>
+    public class ProgressMessage
+    {
+        public string Text { get; set; }
+        public PorgressStatus Status { get; set; }
+
+        public string StatusText
+        {
+            get
+            {
+                // Any status other than Completed shows as "In Progress".
+                switch (Status)
+                {
+                    case PorgressStatus.Completed:
+                        return "Completed";
+                        
+                    default:
+                        return "In Progress";
+                }
+            }
+        }
+    }
+}
