@@ -38,7 +38,7 @@ namespace QUASAREL.Common.Serialization
             return null;
         }
 
-        public void ReadXml(XmlReader reader)
+        public void ReadXml(System.Xml.XmlReader reader)
         {
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
@@ -77,7 +77,7 @@ namespace QUASAREL.Common.Serialization
         /// <summary>
         /// Writes no wrapper element: the caller writes it, and ReadXml consumes it.
         /// </summary>
-        public void WriteXml(XmlWriter writer)
+        public void WriteXml(System.Xml.XmlWriter writer)
         {
             XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));

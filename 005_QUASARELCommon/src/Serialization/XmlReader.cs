@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Reflection;
 
 using QUASAREL.Common.Values.Interfaces;
-using QUASAREL.Common.Functions;
+using Date = QUASAREL.Common.Functions.Date;
 
 namespace QUASAREL.Common.Serialization
 {

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Linq;
 
 using QUASAREL.Common.Values.Interfaces;
-using QUASAREL.Common.Functions;
 
 
 namespace QUASAREL.Common.Serialization
@@ -131,7 +130,7 @@ namespace QUASAREL.Common.Serialization
         {
             Verify.String(itemElement, "itemElement");
 
-            Write(itemElement, QUASAREL.Common.Functions.Formats.ToString(value));
+            Write(itemElement, QUASAREL.Common.Formats.ToString(value));
         }
         public void Write(String itemElement, Nullable<System.Int16> value) 
         {

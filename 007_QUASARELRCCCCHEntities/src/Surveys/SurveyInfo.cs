@@ -36,7 +36,10 @@ namespace QUASAREL.RC.CC.CH.Entities.Surveys
             [StringValue("Agent")]
             Agent = 0,
             [StringValue("Customer")]
-            Customer = 1
+            Customer = 1,
+            None,
+            Unknown,
+            Standard
         }
 
         #endregion
