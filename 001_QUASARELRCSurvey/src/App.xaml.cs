@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.Survey.Common.Config;
 using QUASAREL.RC.Survey.Controls.SlvEventArgs;

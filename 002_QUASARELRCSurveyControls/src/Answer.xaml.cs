@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using System.ComponentModel;
 using QUASAREL.Common;
 using QUASAREL.Common.Functions;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using QUASAREL.RC.Survey.Controls.Utilities;
