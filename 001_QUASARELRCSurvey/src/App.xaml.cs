@@ -5,7 +5,6 @@ using System.Windows.Browser;
 using System.Windows.Controls;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.Survey.Common.Config;
-using QUASAREL.RC.Survey.Controls.SlvEventArgs;
 using StringFunctions = QUASAREL.Common.Functions.String;
 
 namespace QUASAREL.RC.Survey

@@ -4,14 +4,9 @@ namespace QUASAREL.RC.Survey
     using System.Collections.Generic;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Documents;
-    using System.Windows.Ink;
     using QUASAREL.Common;
     using QUASAREL.Common.UI.Controls;
-    using QUASAREL.Common.Web;
-    using QUASAREL.Common.WCF;
     using QUASAREL.RC.Survey.Common;
-    using TextObj = QUASAREL.Common.TextRef.LocaleText;
     using QUASAREL.RC.Survey.Controls;
     using QUASAREL.RC.CC.CH.Entities.Surveys;
     using QUASAREL.RC.CC.CH.Entities.Surveys.Sessions;

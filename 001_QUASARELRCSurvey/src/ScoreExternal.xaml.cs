@@ -4,19 +4,15 @@ namespace QUASAREL.RC.Survey
     using System.Windows;
     using System.Windows.Browser;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Media;
-    using System.Windows.Media.Animation;
     using QUASAREL.Common;
     using QUASAREL.Common.UI.Controls;
-    using QUASAREL.Common.Web;
-    using QUASAREL.Common.WCF;
+    using NotificationDialog = QUASAREL.Common.UI.Controls.NotificationDialog;
+    using Serialization = QUASAREL.Common.Serialization;
     using QUASAREL.RC.CC.CH.Entities.Surveys;
     using QUASAREL.RC.Survey.Common;
     using QUASAREL.RC.Survey.Controls;
     using QUASAREL.RC.Survey.Controls.Common.Pages.Controls;
-    using QUASAREL.RC.Survey.Controls.Common.WSUtilitiesRef;
-    using TextObj = QUASAREL.Common.TextRef.LocaleText;
 
     public partial class ScoreExternal : Controls.Common.Pages.Controls.Control
     {

@@ -7,6 +7,8 @@ using System.Windows.Media;
 using QUASAREL.Common;
 using Functions = QUASAREL.Common.Serialization.Functions;
 using QUASAREL.Common.UI.Controls;
+using NotificationDialog = QUASAREL.Common.UI.Controls.NotificationDialog;
+using Config = QUASAREL.RC.Survey.Controls.Common.Config;
 using QUASAREL.RC.Survey.Controls.Common;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.Survey.Controls.Utilities;
@@ -293,7 +295,7 @@ namespace QUASAREL.RC.Survey.Controls
 		private void StartSurvey_Click(object sender, RoutedEventArgs e)
 		{
 			// The dialog closes first, so even with no row selected the click still dismisses it.
-			m_hostModalParent.Close(ModalDialogHost.ClosedReason.Closed);
+			m_hostModalParent.Close(ModalDialogHost.ClosedReason.Ok);
 
 			SurveyInfo survey = (SurveyInfo)dataGridSurveys.SelectedItem;
 
@@ -310,7 +312,7 @@ namespace QUASAREL.RC.Survey.Controls
 
 		private void OpenSurvey_Click(object sender, RoutedEventArgs e)
 		{
-			m_hostModalParent.Close(ModalDialogHost.ClosedReason.Closed);
+			m_hostModalParent.Close(ModalDialogHost.ClosedReason.Ok);
 
 			// A saved session is reopened editable, whatever ReadOnly it had before.
 			SessionInfo session = (SessionInfo)dataGridSurveySessions.SelectedItem;

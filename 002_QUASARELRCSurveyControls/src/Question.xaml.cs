@@ -7,6 +7,7 @@ using System.Windows.Media;
 using QUASAREL.Common;
 using Functions = QUASAREL.Common.Serialization.Functions;
 using QUASAREL.Common.UI.Controls;
+using NotificationDialog = QUASAREL.Common.UI.Controls.NotificationDialog;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.Survey.Controls.Utilities;
 using Entities = QUASAREL.RC.CC.CH.Entities;

@@ -137,7 +137,7 @@ namespace QUASAREL.RC.Survey.Controls
 
             // A missing review type is treated as Unknown, which leaves the start/stop/continue
             // grid visible. Only Standard hides it.
-            SurveyInfo.eReviewType valueType = Functions.Nullable<SurveyInfo.eReviewType>.GetSafe(this.SurveyObj.ReviewType, SurveyInfo.eReviewType.Unknown);
+            SurveyInfo.eReviewType valueType = QUASAREL.Common.Functions.Nullable<SurveyInfo.eReviewType>.GetSafe(this.SurveyObj.ReviewType, SurveyInfo.eReviewType.Unknown);
             switch (valueType)
             {
                 case SurveyInfo.eReviewType.Standard:

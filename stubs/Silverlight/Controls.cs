@@ -161,6 +161,10 @@ namespace System.Windows.Controls
         internal override IEnumerable<object> LogicalChildren { get { if (null != content) yield return content; } }
     }
 
+    public class Page : UserControl
+    {
+    }
+
     public class ScrollViewer : ContentControl
     {
         public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; }

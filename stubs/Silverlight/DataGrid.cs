@@ -189,9 +189,14 @@ namespace System.Windows.Data
 
         internal object Evaluate(object item)
         {
-            if (null == item || null == Path || string.IsNullOrEmpty(Path.Path)) return item;
-            Reflection.PropertyInfo property = item.GetType().GetProperty(Path.Path);
-            return null == property ? null : property.GetValue(item, null);
+            if (null == Path || string.IsNullOrEmpty(Path.Path)) return item;
+            foreach (string name in Path.Path.Split('.'))
+            {
+                if (null == item) return null;
+                Reflection.PropertyInfo property = item.GetType().GetProperty(name);
+                item = null == property ? null : property.GetValue(item, null);
+            }
+            return item;
         }
     }
 }

@@ -87,6 +87,8 @@ namespace SilverlightHost
 
         private static Action Click(object target)
         {
+            // A click in a cell clicks the button it holds.
+            if (target is DataGridCell && ((DataGridCell)target).Content is ButtonBase) target = ((DataGridCell)target).Content;
             var element = target as FrameworkElement;
             // A click in a row of a DataGrid selects that row, as the mouse would.
             for (DependencyObject up = element; up is FrameworkElement; up = ((FrameworkElement)up).Parent)

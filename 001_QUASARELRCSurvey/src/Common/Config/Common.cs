@@ -28,9 +28,7 @@ namespace QUASAREL.RC.Survey.Common
     using System.Text;
     using System.Windows.Browser;
     using QUASAREL.Common;
-    using TextObj = QUASAREL.Common.TextRef.LocaleText;
 
-    using QUASAREL.RC.Survey.Controls.Common.PersistenceLayer;
     using QUASAREL.RC.CC.CH.Entities.Surveys;
     using QUASAREL.RC.CC.CH.Entities.Surveys.Sessions;
 
