@@ -336,6 +336,8 @@ namespace System.Windows
         /// <summary>Host side: the plug-in starting this application from the page at pageUri.</summary>
         public void Start(Uri pageUri, IDictionary<string, string> initParams)
         {
+            // A page starts with no ChildWindow open.
+            ChildWindow.Open.Clear();
             Host.Source = pageUri;
             Browser.HtmlPage.Open(pageUri);
             if (null != Startup) Startup(this, new StartupEventArgs(initParams));
