@@ -366,16 +366,23 @@ namespace System.Windows.Controls
         public bool AutoPlay { get; set; } = true;
         public double Volume { get; set; } = 0.5;
         public Uri Source { get; set; }
+        public TimeSpan Position { get; set; }
         public System.Windows.Media.MediaElementState CurrentState { get; private set; }
         public event RoutedEventHandler CurrentStateChanged;
         public event RoutedEventHandler MediaEnded;
 
+        /// <summary>Plays the sound (one line printed) when AutoPlay is set; MediaEnded follows on the dispatcher.</summary>
         public void SetSource(System.IO.Stream stream)
         {
+            if (!AutoPlay) return;
             Console.WriteLine("Sound: " + stream.Length + " bytes");
-            State(System.Windows.Media.MediaElementState.Playing);
-            State(System.Windows.Media.MediaElementState.Stopped);
-            if (null != MediaEnded) MediaEnded(this, new RoutedEventArgs { OriginalSource = this });
+            Play();
+            Dispatcher.BeginInvoke(() =>
+            {
+                if (CurrentState != System.Windows.Media.MediaElementState.Playing) return;
+                State(System.Windows.Media.MediaElementState.Stopped);
+                if (null != MediaEnded) MediaEnded(this, new RoutedEventArgs { OriginalSource = this });
+            });
         }
 
         public void Play() { State(System.Windows.Media.MediaElementState.Playing); }

@@ -1,6 +1,9 @@
 // Stand-in for the browser with the Silverlight plug-in: starts a Silverlight app from its page
 // URL and InitParams, prints its visual tree, and takes the user's actions from standard input.
 //   SilverlightHost --app <app assembly name> --page <URL> --init k=v,k=v [--user NAME]
+//                   [--participant SIP]
+// --user is the display name of the user signed in to Lync, --participant the SIP address of the
+// other participant of the conversation that hosts the app.
 // Actions, one a line: show | click PATH | check PATH | type PATH TEXT | select PATH INDEX |
 // context FILE | quit. PATH is the x:Names from the root visual (or an open ChildWindow) down,
 // joined by '/'; a DataGrid cell is GRID/ROW/COLUMN.
@@ -13,19 +16,22 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using Microsoft.Lync.Model;
+using Microsoft.Lync.Model.Conversation;
 using Silverlight.Host;
 
 namespace SilverlightHost
 {
     public class Host
     {
-        /// <summary>Raised by the `context FILE` action with the file's text.</summary>
-        public static Action<string> ContextData;
-
         public Application App { get; private set; }
 
-        public Host(string app, string page, IDictionary<string, string> initParams)
+        private readonly string app;
+
+        public Host(string app, string page, IDictionary<string, string> initParams, string user = null, string participant = "sip:agent@contact.example")
         {
+            LyncClient.SignIn(user, participant);
+            this.app = app;
             Type type = Assembly.Load(app).GetTypes().First(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract);
             Deployment.Current.Dispatcher.BeginInvoke(() =>
             {
@@ -74,7 +80,7 @@ namespace SilverlightHost
                         break;
                     case "context":
                         string text = System.IO.File.ReadAllText(argument);
-                        action = () => ContextData(text);
+                        action = () => ((Conversation)LyncClient.GetHostingConversation()).ReceiveContextData(app, "text/xml", text);
                         break;
                     default:
                         throw new ArgumentException("Unknown action " + words[0]);
@@ -267,10 +273,11 @@ namespace SilverlightHost
                 Console.Error.WriteLine("usage: SilverlightHost --app <app assembly name> --page <URL> --init k=v,k=v [--user NAME]");
                 return 2;
             }
-            string init, user;
+            string init, user, participant;
             options.TryGetValue("init", out init);
-            if (options.TryGetValue("user", out user)) User = user;
-            var host = new Host(app, page, Host.ParseInit(init));
+            options.TryGetValue("user", out user);
+            if (!options.TryGetValue("participant", out participant)) participant = "sip:agent@contact.example";
+            var host = new Host(app, page, Host.ParseInit(init), user, participant);
             Console.Write(host.Print());
             string line;
             while (null != (line = Console.ReadLine()))
@@ -289,8 +296,5 @@ namespace SilverlightHost
             }
             return 0;
         }
-
-        /// <summary>The signed-in user's display name (--user).</summary>
-        public static string User = "";
     }
 }

@@ -33,7 +33,7 @@ namespace QUASAREL.Common.Functions
         /// <summary>
         /// Return null if null or Trim() and ToLower if != null
         /// </summary>
-        public static string GetLowerTrimmedString(string variable)
+        public static string GetLowerTrimmedString(this string variable)
         {
             string trimmedString = GetTrimmedString(variable);
             if(null != trimmedString)

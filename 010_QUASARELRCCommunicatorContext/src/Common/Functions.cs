@@ -139,9 +139,7 @@ namespace QUASAREL.RC.CommunicatorContext.Common
 
 		public static string TimeSpanDescription(long seconds)
 		{
-			// The argument goes to the TimeSpan(long) constructor, which counts 100-nanosecond
-			// ticks, not seconds.
-			TimeSpan ts = new TimeSpan(seconds);
+			TimeSpan ts = TimeSpan.FromSeconds(seconds);
 			StringBuilder tsDescription = new StringBuilder();
 			if (ts.Days > 0)
 			{

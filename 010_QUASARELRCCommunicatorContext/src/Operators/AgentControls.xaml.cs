@@ -78,7 +78,7 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
         {
             // The message is trimmed before the visibility check, so a whitespace-only message
             // hides the border like null does.
-            message = Functions.String.GetTrimmedString(message);
+            message = QUASAREL.Common.Functions.String.GetTrimmedString(message);
 
             this.textBlockInlineMessage.Text = message;
             this.borderInlineMessage.Visibility = (Verify.String(message)) ? Visibility.Visible : Visibility.Collapsed;

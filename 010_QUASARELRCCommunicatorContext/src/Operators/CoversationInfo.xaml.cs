@@ -1,6 +1,5 @@
 using QUASAREL.Common;
 using QUASAREL.Common.UI.Controls.NotificationDialog;
-using QUASAREL.RC.CC.CH.Entities.Context;
 using QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation;
 using QUASAREL.RC.CommunicatorContext.Common.Pages.Controls;
 using System.Windows;

@@ -1,6 +1,5 @@
 using QUASAREL.Common.Serialization;
 using QUASAREL.Common.UI.Controls.NotificationDialog;
-using QUASAREL.RC.CC.CH.Entities.Context;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.CommunicatorContext.Common.Pages.Controls;
 using QUASAREL.RC.CommunicatorContext.ServiceReference;

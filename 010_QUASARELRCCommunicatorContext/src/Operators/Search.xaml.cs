@@ -6,7 +6,6 @@ using System.Windows.Browser;
 using System.ComponentModel;
 
 using QUASAREL.CC.HW.Views;
-using QUASAREL.Common.Connectivity;
 using QUASAREL.RC.CommunicatorContext.ServiceReference;
 using QUASAREL.RC.CommunicatorContext.Common.Pages.Controls;
 

@@ -6,7 +6,6 @@ using QUASAREL.RC.CC.CH;
 using QUASAREL.RC.CC.CH.Entities.Surveys;
 using QUASAREL.RC.CommunicatorContext.Common;
 using QUASAREL.RC.CC.Messages.Communicator.Lync.Participant;
-using QUASAREL.Common.Log;
 using QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation;
 
 namespace QUASAREL.RC.CommunicatorContext.Operators
@@ -71,12 +70,12 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
             base.UpdateInfo(conversationInfo);
 
             // Enable / disable the buttons acording to conversationInfo.Monitoring.
-            buttonMonitor.IsEnabled = (Info.MonitoringStatus.MonitoringNone != conversationInfo.Monitoring);
+            buttonMonitor.IsEnabled = (Info.MonitoringStatus.None != conversationInfo.Monitoring);
             // Whisper is disabled while already whispering, so the same mode can't be requested
             // twice.
-            buttonWhisper.IsEnabled = (Info.MonitoringStatus.Whispering != conversationInfo.Monitoring);
+            buttonWhisper.IsEnabled = (Info.MonitoringStatus.SupervisorWhispering != conversationInfo.Monitoring);
             // Barge In is disabled while already barged in.
-            buttonBargeIn.IsEnabled = (Info.MonitoringStatus.BargedIn != conversationInfo.Monitoring);
+            buttonBargeIn.IsEnabled = (Info.MonitoringStatus.SupervisorBargedIn != conversationInfo.Monitoring);
         }
 
         private void UpdateUI()
@@ -120,7 +119,7 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
         private void buttonScore_Click(object sender, RoutedEventArgs e)
         {
             // Starts an agent-based review for the conversation this control is showing.
-            Functions.StartSurveyListExternal(this.ConversationGuid, SurveyInfo.eReviewType.Review_AgentBased);
+            Functions.StartSurveyListExternal(this.ConversationGuid, SurveyInfo.eReviewType.Agent);
         }
 
         private void controlCustomerSurvey_RequestCustomerSurvey(object sender, CustomerSurvey.RequestCustomerSurveyArgs e)

@@ -39,7 +39,7 @@ namespace QUASAREL.RC.CommunicatorContext.Common.WS
 				binding.Security.Mode = GetBasicHttpSecurityMode(proxyPath);
 				// Both limits are set to the Int32 maximum so large responses are not rejected by
 				// the binding's default size limits.
-				binding.MaxBufferSize = Int32.MaxValue;
+				binding.MaxBufferSize = System.Int32.MaxValue;
 				binding.MaxReceivedMessageSize = 2147483647;
 
 				EndpointAddress endPoint = new EndpointAddress(proxyPath);
