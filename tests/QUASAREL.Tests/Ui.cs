@@ -16,12 +16,15 @@ namespace QUASAREL.Tests
     {
         static Ui()
         {
+            // The tests, the services stand-in and the WCF client share this process's thread pool.
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
             // ChildWindow needs an application with a root visual, as in the browser.
             Run(() => new Application().RootVisual = new System.Windows.Controls.UserControl());
         }
 
         public static void Run(Action action)
         {
+            if (Deployment.Current.Dispatcher.CheckAccess()) { action(); return; }
             try { Deployment.Current.Dispatcher.Invoke(action); }
             catch (TargetInvocationException e) { throw e.InnerException; }
             Deployment.Current.Dispatcher.WaitIdle();
