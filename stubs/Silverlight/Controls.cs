@@ -46,7 +46,6 @@ namespace System.Windows.Controls
 
     public class DockPanel : Panel
     {
-        public bool LastChildFill { get; set; } = true;
     }
 
     public class RowDefinition { public GridLength Height { get; set; } = new GridLength(1, GridUnitType.Star); }
@@ -68,8 +67,6 @@ namespace System.Windows.Controls
         public static void SetRow(FrameworkElement element, int value) { element.Attached["Row"] = value; }
         public static int GetColumn(FrameworkElement element) { return Get(element, "Column", 0); }
         public static void SetColumn(FrameworkElement element, int value) { element.Attached["Column"] = value; }
-        public static int GetRowSpan(FrameworkElement element) { return Get(element, "RowSpan", 1); }
-        public static void SetRowSpan(FrameworkElement element, int value) { element.Attached["RowSpan"] = value; }
         public static int GetColumnSpan(FrameworkElement element) { return Get(element, "ColumnSpan", 1); }
         public static void SetColumnSpan(FrameworkElement element, int value) { element.Attached["ColumnSpan"] = value; }
 
@@ -99,7 +96,6 @@ namespace System.Windows.Controls
         public FontWeight FontWeight { get; set; }
         public double FontSize { get; set; }
         public TextWrapping TextWrapping { get; set; }
-        public TextAlignment TextAlignment { get; set; }
     }
 
     public class Image : FrameworkElement
@@ -120,25 +116,10 @@ namespace System.Windows.Controls
         public Thickness Padding { get; set; }
         public FontWeight FontWeight { get; set; }
         public double FontSize { get; set; }
-        public HorizontalAlignment HorizontalContentAlignment { get; set; }
-        public VerticalAlignment VerticalContentAlignment { get; set; }
-        public bool IsTabStop { get; set; } = true;
-        public int TabIndex { get; set; }
-
-        public event DependencyPropertyChangedEventHandler IsEnabledChanged;
-
-        internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
-        {
-            if (dp == IsEnabledProperty && null != IsEnabledChanged)
-                IsEnabledChanged(this, new DependencyPropertyChangedEventArgs { Property = dp, OldValue = oldValue, NewValue = newValue });
-        }
-
         public virtual void OnApplyTemplate() { }
 
         protected DependencyObject GetTemplateChild(string childName) { return null; }
     }
-
-    public delegate void DependencyPropertyChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e);
 
     public class ContentControl : Control
     {
@@ -179,17 +160,11 @@ namespace System.Windows.Controls
     public class TextBox : Control
     {
         private string text = "";
-        public string Text { get { return text; } set { string old = text; text = value ?? ""; if (old != text && null != TextChanged) TextChanged(this, new TextChangedEventArgs()); } }
+        public string Text { get { return text; } set { text = value ?? ""; } }
         public bool AcceptsReturn { get; set; }
         public bool IsReadOnly { get; set; }
-        public int MaxLength { get; set; }
         public TextWrapping TextWrapping { get; set; }
-        public event TextChangedEventHandler TextChanged;
     }
-
-    public class TextChangedEventArgs : RoutedEventArgs { }
-
-    public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
 
     public class Button : ButtonBase
     {
@@ -308,19 +283,9 @@ namespace System.Windows.Controls
         private void SourceChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) { ItemsChanged(); }
     }
 
-    public class ListBox : Selector
-    {
-        public SelectionMode SelectionMode { get; set; }
-    }
-
     public class ComboBox : Selector
     {
-        public bool IsDropDownOpen { get; set; }
     }
-
-    public class ListBoxItem : ContentControl { }
-
-    public class ComboBoxItem : ListBoxItem { }
 
     public class ChildWindow : ContentControl
     {
@@ -328,8 +293,6 @@ namespace System.Windows.Controls
         private bool? dialogResult;
 
         public object Title { get; set; }
-        public bool HasCloseButton { get; set; } = true;
-        public Brush OverlayBrush { get; set; }
 
         public bool? DialogResult
         {
@@ -364,7 +327,6 @@ namespace System.Windows.Controls
     public class MediaElement : FrameworkElement
     {
         public bool AutoPlay { get; set; } = true;
-        public double Volume { get; set; } = 0.5;
         public Uri Source { get; set; }
         public TimeSpan Position { get; set; }
         public System.Windows.Media.MediaElementState CurrentState { get; private set; }
@@ -403,8 +365,6 @@ namespace System.Windows.Controls.Primitives
     {
         public event RoutedEventHandler Click;
 
-        public ClickMode ClickMode { get; set; }
-
         protected virtual void OnClick()
         {
             if (null != Click) Click(this, new RoutedEventArgs { OriginalSource = this });
@@ -417,14 +377,11 @@ namespace System.Windows.Controls.Primitives
         }
     }
 
-    public enum ClickMode { Release, Press, Hover }
-
     public class ToggleButton : ButtonBase
     {
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(ToggleButton), new PropertyMetadata(false));
 
         public bool? IsChecked { get { return (bool?)GetValue(IsCheckedProperty); } set { SetValue(IsCheckedProperty, value); } }
-        public bool IsThreeState { get; set; }
 
         public event RoutedEventHandler Checked;
         public event RoutedEventHandler Unchecked;

@@ -10,7 +10,6 @@ using System.Windows.Data;
 namespace System.Windows.Controls
 {
     public enum DataGridSelectionMode { Single, Extended }
-    public enum DataGridHeadersVisibility { None, Column, Row, All }
 
     public class DataGridRowEventArgs : EventArgs
     {
@@ -70,10 +69,6 @@ namespace System.Windows.Controls
     {
     }
 
-    public class DataGridCheckBoxColumn : DataGridBoundColumn
-    {
-    }
-
     public class DataGridTemplateColumn : DataGridColumn
     {
         public DataTemplate CellTemplate { get; set; }
@@ -102,8 +97,6 @@ namespace System.Windows.Controls
         public bool AutoGenerateColumns { get; set; } = true;
         public bool IsReadOnly { get; set; }
         public DataGridSelectionMode SelectionMode { get; set; }
-        public DataGridHeadersVisibility HeadersVisibility { get; set; }
-        public double RowHeight { get; set; }
 
         public event EventHandler<DataGridRowEventArgs> LoadingRow;
         public event SelectionChangedEventHandler SelectionChanged;

@@ -83,13 +83,9 @@ namespace System.Windows.Shapes
     public class Shape : FrameworkElement
     {
         public Media.Brush Fill { get; set; }
-        public Media.Brush Stroke { get; set; }
-        public double StrokeThickness { get; set; }
     }
 
     public class Rectangle : Shape { }
-
-    public class Ellipse : Shape { }
 }
 
 namespace System.Windows.Input
@@ -118,15 +114,6 @@ namespace System.Windows.Input
     public delegate void MouseEventHandler(object sender, MouseEventArgs e);
 
     public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
-
-    public sealed class Cursor { }
-
-    public static class Cursors
-    {
-        public static Cursor Arrow { get { return new Cursor(); } }
-        public static Cursor Hand { get { return new Cursor(); } }
-        public static Cursor Wait { get { return new Cursor(); } }
-    }
 }
 
 namespace System.Windows.Browser
@@ -175,13 +162,6 @@ namespace System.Windows.Browser
             Document = new HtmlDocument(pageUri);
             Window = new HtmlWindow();
         }
-    }
-
-    public static class HttpUtility
-    {
-        public static string UrlEncode(string url) { return Uri.EscapeDataString(url ?? ""); }
-
-        public static string HtmlEncode(string html) { return Net.WebUtility.HtmlEncode(html); }
     }
 }
 

@@ -88,7 +88,6 @@ namespace System.Windows
     public enum HorizontalAlignment { Left, Center, Right, Stretch }
     public enum VerticalAlignment { Top, Center, Bottom, Stretch }
     public enum TextWrapping { NoWrap, Wrap }
-    public enum TextAlignment { Center, Left, Right, Justify }
     public enum GridUnitType { Auto, Pixel, Star }
     public enum MessageBoxButton { OK, OKCancel }
     public enum MessageBoxResult { None, OK, Cancel, Yes, No }
@@ -149,32 +148,22 @@ namespace System.Windows
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), null);
 
         public Visibility Visibility { get { return (Visibility)GetValue(VisibilityProperty); } set { SetValue(VisibilityProperty, value); } }
-        public double Opacity { get; set; } = 1;
-        public bool IsHitTestVisible { get; set; } = true;
         public Transform RenderTransform { get; set; }
 
         public event KeyEventHandler KeyUp;
-        public event KeyEventHandler KeyDown;
-        public event MouseButtonEventHandler MouseLeftButtonDown;
-        public event MouseButtonEventHandler MouseLeftButtonUp;
-        public event MouseEventHandler MouseEnter;
-        public event MouseEventHandler MouseLeave;
-
-        public bool Focus() { return true; }
 
         /// <summary>Host side: the key a user presses and releases in this element.</summary>
         public void RaiseKey(Key key)
         {
             var e = new KeyEventArgs { Key = key, OriginalSource = this };
-            if (null != KeyDown) KeyDown(this, e);
             OnKeyUp(e);
         }
 
         protected virtual void OnKeyUp(KeyEventArgs e) { if (null != KeyUp) KeyUp(this, e); }
-        protected virtual void OnMouseLeftButtonDown(MouseButtonEventArgs e) { if (null != MouseLeftButtonDown) MouseLeftButtonDown(this, e); }
-        protected virtual void OnMouseLeftButtonUp(MouseButtonEventArgs e) { if (null != MouseLeftButtonUp) MouseLeftButtonUp(this, e); }
-        protected virtual void OnMouseEnter(MouseEventArgs e) { if (null != MouseEnter) MouseEnter(this, e); }
-        protected virtual void OnMouseLeave(MouseEventArgs e) { if (null != MouseLeave) MouseLeave(this, e); }
+        protected virtual void OnMouseLeftButtonDown(MouseButtonEventArgs e) { }
+        protected virtual void OnMouseLeftButtonUp(MouseButtonEventArgs e) { }
+        protected virtual void OnMouseEnter(MouseEventArgs e) { }
+        protected virtual void OnMouseLeave(MouseEventArgs e) { }
     }
 
     public class FrameworkElement : UIElement
@@ -186,19 +175,13 @@ namespace System.Windows
 
         public string Name { get; set; }
         public DependencyObject Parent { get; internal set; }
-        public object Tag { get; set; }
         public double Width { get; set; } = double.NaN;
         public double Height { get; set; } = double.NaN;
-        public double MinWidth { get; set; }
-        public double MinHeight { get; set; }
-        public double MaxWidth { get; set; } = double.PositiveInfinity;
-        public double MaxHeight { get; set; } = double.PositiveInfinity;
         public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
         public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
         public Thickness Margin { get; set; }
         public HorizontalAlignment HorizontalAlignment { get; set; } = HorizontalAlignment.Stretch;
         public VerticalAlignment VerticalAlignment { get; set; } = VerticalAlignment.Stretch;
-        public Cursor Cursor { get; set; }
 
         private object dataContext;
         public object DataContext
