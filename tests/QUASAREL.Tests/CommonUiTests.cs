@@ -15,6 +15,8 @@ using QUASAREL.RC.CC.CH.Entities.Surveys;
 using Silverlight.Host;
 using Xunit;
 using DataGrid = System.Windows.Controls.DataGrid;
+using Menu = QUASAREL.Common.UI.Controls.Menu;
+using Toolbar = QUASAREL.Common.UI.Controls.Toolbar;
 
 namespace QUASAREL.Tests
 {
@@ -141,6 +143,31 @@ namespace QUASAREL.Tests
             Assert.Equal(Colors.Yellow, Assert.IsType<SolidColorBrush>(button.BorderBrush).Color);
             Ui.Run(() => button.StopWait());
             Assert.Same(initial, button.BorderBrush);
+        }
+
+        /// <summary>A page of menu and toolbar items, started by the host like an app.</summary>
+        public class MenuApp : Application
+        {
+            public MenuApp()
+            {
+                Startup += (s, e) =>
+                {
+                    var pane = new Menu.Pane();
+                    pane.Children.Add(new Menu.PaneItem { Name = "paneItem", Type = "report", Content = "Reports", NavigateUri = new Uri("http://127.0.0.1/reports") });
+                    var toolbar = new Toolbar.Toolbar();
+                    toolbar.Children.Add(new Toolbar.ToolbarItem { Name = "toolbarItem", Content = "Help", NavigateUri = new Uri("http://127.0.0.1/help"), TargetName = "_blank" });
+                    RootVisual = new StackPanel { Children = { pane, toolbar } };
+                };
+            }
+        }
+
+        [Fact]
+        public void MenuAndToolbarItemsNavigateWhenClicked()
+        {
+            var host = new SilverlightHost.Host("QUASAREL.Tests", "http://127.0.0.1/index.aspx", new Dictionary<string, string>());
+            Assert.Contains("PaneItem #paneItem Content=\"Reports\"", host.Print());
+            Assert.Contains("Navigate: http://127.0.0.1/reports", Ui.Output(() => host.Act("click paneItem")));
+            Assert.Contains("Navigate: http://127.0.0.1/help _blank", Ui.Output(() => host.Act("click toolbarItem")));
         }
 
         [Fact]
