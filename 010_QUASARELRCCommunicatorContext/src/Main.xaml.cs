@@ -57,25 +57,6 @@ namespace QUASAREL.RC.CommunicatorContext
 		}
 
 		/// <summary>
-		/// The panel of the operator type received, null until it is known.
-		/// </summary>
-		private Controls OperatorControls
-		{
-			get
-			{
-				switch (operatorType)
-				{
-					case Functions.OperatorType.Agent:
-						return this.agentControls;
-					case Functions.OperatorType.Supervisor:
-						return this.supervisorControls;
-					default:
-						return null;
-				}
-			}
-		}
-
-		/// <summary>
 		/// The SIP address of the conversation's other participant.
 		/// </summary>
 		private string OtherParticipantSip
@@ -117,16 +98,15 @@ namespace QUASAREL.RC.CommunicatorContext
 			else if (message is ConversationMessages.Info)
 			{
 				ConversationMessages.Info info = (ConversationMessages.Info)message;
-				if (null == OperatorControls)
-					return;
-				OperatorControls.UpdateInfo(info);
 				if (Functions.OperatorType.Agent == this.operatorType)
 				{
+					this.agentControls.UpdateInfo(info);
 					this.agentControls.coversationInfo.LoadConversationInfo(info);
 					this.agentControls.controlHuntGroupInvite.LoadConversationInfo(info);
 				}
-				else
+				else if (Functions.OperatorType.Supervisor == this.operatorType)
 				{
+					this.supervisorControls.UpdateInfo(info);
 					this.supervisorControls.coversationInfo.LoadConversationInfo(info);
 				}
 			}
