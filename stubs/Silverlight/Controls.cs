@@ -265,11 +265,7 @@ namespace System.Windows.Controls
             get { return itemsSource; }
             set
             {
-                var old = itemsSource as System.Collections.Specialized.INotifyCollectionChanged;
-                if (null != old) old.CollectionChanged -= SourceChanged;
                 itemsSource = value;
-                var now = value as System.Collections.Specialized.INotifyCollectionChanged;
-                if (null != now) now.CollectionChanged += SourceChanged;
                 ItemsChanged();
             }
         }
@@ -279,8 +275,6 @@ namespace System.Windows.Controls
         internal override IEnumerable<object> LogicalChildren { get { return Items.Cast<object>().Where(i => i is UIElement); } }
 
         internal virtual void ItemsChanged() { }
-
-        private void SourceChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) { ItemsChanged(); }
     }
 
     public class ComboBox : Selector

@@ -106,11 +106,7 @@ namespace System.Windows.Controls
             get { return itemsSource; }
             set
             {
-                var old = itemsSource as System.Collections.Specialized.INotifyCollectionChanged;
-                if (null != old) old.CollectionChanged -= SourceChanged;
                 itemsSource = value;
-                var now = value as System.Collections.Specialized.INotifyCollectionChanged;
-                if (null != now) now.CollectionChanged += SourceChanged;
                 Build();
             }
         }
@@ -141,8 +137,6 @@ namespace System.Windows.Controls
         internal IEnumerable<DataGridColumn> AllColumns { get { return Columns.Concat(generated); } }
 
         internal override IEnumerable<object> LogicalChildren { get { return Rows; } }
-
-        private void SourceChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) { Build(); }
 
         private void Build()
         {
