@@ -23,8 +23,6 @@ namespace QUASAREL.Tests
     [Collection("UI")]
     public class CommonUiTests
     {
-        static void Click(Button button) { Ui.Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(button)).Invoke()); }
-
         static Button Named(FrameworkElement root, string name) { return (Button)Tree.Descendants(root).OfType<FrameworkElement>().First(e => e.Name == name); }
 
         [Fact]
@@ -41,17 +39,17 @@ namespace QUASAREL.Tests
             Assert.IsType<UserControl>(dialog.HostedContent);
 
             dialog.OnHostClosing = h => false;
-            Click(Named(dialog, "buttonOK"));
+            Ui.Click(Named(dialog, "buttonOK"));
             Assert.Contains(dialog, Tree.OpenWindows);
 
             dialog.OnHostClosing = null;
             bool? handled = null;
             dialog.OnButtonCancelClick = (s, e, result) => handled = result;
-            Click(Named(dialog, "buttonCancel"));
+            Ui.Click(Named(dialog, "buttonCancel"));
             Assert.False(handled);
             Assert.Contains(dialog, Tree.OpenWindows);
 
-            Click(Named(dialog, "buttonOK"));
+            Ui.Click(Named(dialog, "buttonOK"));
             Assert.DoesNotContain(dialog, Tree.OpenWindows);
             Assert.Equal(new[] { ModalDialogHost.ClosedReason.Ok }, closed);
             Assert.True(dialog.DialogResult);
@@ -137,7 +135,7 @@ namespace QUASAREL.Tests
             Ui.Run(() => button.IsEnabled = true);
 
             Brush initial = button.BorderBrush;
-            Click(button);
+            Ui.Click(button);
             Thread.Sleep(1300);
             Deployment.Current.Dispatcher.WaitIdle();
             Assert.Equal(Colors.Yellow, Assert.IsType<SolidColorBrush>(button.BorderBrush).Color);

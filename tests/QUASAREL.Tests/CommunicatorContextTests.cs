@@ -155,7 +155,7 @@ namespace QUASAREL.Tests
             Act(host, "type textBoxLastName nobody");
             Act(host, "click buttonSearch");
             Button open = Ui.Run(() => (Button)((DataGridCell)host.Find("dataGridHighwayResults/0/Open")).Content);
-            string none = Ui.Output(() => Ui.Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(open)).Invoke()));
+            string none = Ui.Output(() => Ui.Click(open));
             Assert.Contains("MessageBox: Error: Please select a result entry", none);
             Assert.DoesNotContain("Context sent", none);
 

@@ -162,7 +162,7 @@ namespace QUASAREL.Tests
             Check(dialog, 1);
             Check(dialog, 8);
             Ui.Run(() => { Named<TextBox>(Named<Question>(dialog, "controlQuestion_3"), "textBoxComment").Text = "Solved"; Named<TextBox>(dialog, "continueTextBox").Text = "Keep it up"; });
-            Ui.Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(Named<Button>(dialog, "buttonSave"))).Invoke());
+            Ui.Click(Named<Button>(dialog, "buttonSave"));
             Assert.NotEqual(0, saved);
 
             SessionInfo session = Sessions(d => new List(d, conversation, null)).Single();
@@ -176,7 +176,7 @@ namespace QUASAREL.Tests
             Assert.Equal("Solved", Named<TextBox>(Named<Question>(dialog, "controlQuestion_3"), "textBoxComment").Text);
             Assert.Equal("Keep it up", Named<TextBox>(dialog, "continueTextBox").Text);
             Check(dialog, 2);
-            Ui.Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(Named<Button>(dialog, "buttonSave"))).Invoke());
+            Ui.Click(Named<Button>(dialog, "buttonSave"));
             Assert.Equal(saved, updated);
             Assert.Single(Sessions(d => new List(d, conversation, null)));
 
@@ -196,7 +196,7 @@ namespace QUASAREL.Tests
             int saved = 0;
             ModalDialogHost dialog = Show(d => new Survey(Survey(5), document) { OnSaveCompleted = id => saved = id });
             Check(dialog, 22);
-            Ui.Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(Named<Button>(dialog, "buttonSave"))).Invoke());
+            Ui.Click(Named<Button>(dialog, "buttonSave"));
             Assert.NotEqual(0, saved);
 
             dialog = Show(d => new List(d, document, null));

@@ -37,6 +37,12 @@ namespace QUASAREL.Tests
             return result;
         }
 
+        /// <summary>Clicks the button as the user does, through its automation peer.</summary>
+        public static void Click(System.Windows.Controls.Button button)
+        {
+            Run(() => ((System.Windows.Automation.Provider.IInvokeProvider)new System.Windows.Automation.Peers.ButtonAutomationPeer(button)).Invoke());
+        }
+
         /// <summary>What the user sees printed while the action runs (MessageBox, Navigate, ...).</summary>
         public static string Output(Action action)
         {
