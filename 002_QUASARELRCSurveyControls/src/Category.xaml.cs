@@ -91,8 +91,7 @@ namespace QUASAREL.RC.Survey.Controls
         }
 
         /// <summary>
-        /// Starts on Loaded; ID must have a value. A second Loaded event would start another call
-        /// and append duplicate questions.
+        /// Starts on the first Loaded only; ID must have a value.
         /// </summary>
         void LoadCategory()
         {
@@ -177,6 +176,7 @@ namespace QUASAREL.RC.Survey.Controls
 
         private void ControlCategory_Loaded(object sender, RoutedEventArgs e)
         {
+            this.Loaded -= ControlCategory_Loaded;
             LoadCategory();
          
         }

@@ -160,6 +160,12 @@ namespace QUASAREL.RC.Survey.Controls
 				UtilitiesService.Survey_GetAllDocumentSurveySessionsAsync(DocumentId,
 					m_reviewTypeSessions == null ? (int?)null : (int)m_reviewTypeSessions);
 			}
+			// Nothing to load: both entries are completed here, as no call will complete them.
+			else
+			{
+				NotificationDialog.ProgressDialog.Completed("saved");
+				NotificationDialog.ProgressDialog.Completed("all");
+			}
 		}
 
 		private void UtilitiesService_Survey_GetAllAvailableConversationSurveysForUserCompleted(object sender, Survey_GetAllAvailableConversationSurveysForUserCompletedEventArgs e)

@@ -89,8 +89,8 @@ namespace QUASAREL.RC.Survey.Controls
 
 			InitializeComponent();
 
-			// Each instance subscribes to the shared completion event, so every question's handler
-			// may also see the answers fetched for other questions.
+			// Each instance has its own client (Control.UtilitiesService), so this handler sees only
+			// the answers fetched for this question.
 			UtilitiesService.SurveyAnswer_GetByQuesionIDCompleted +=
 					new EventHandler<SurveyAnswer_GetByQuesionIDCompletedEventArgs>(UtilitiesService_SurveyAnswer_GetByQuesionIDCompleted);
 
@@ -277,6 +277,9 @@ namespace QUASAREL.RC.Survey.Controls
 
 		private void ControlQuestion_Loaded(object sender, RoutedEventArgs e)
 		{
+			// Loaded again when shown again, as in a tab: the answers are fetched only once.
+			this.Loaded -= ControlQuestion_Loaded;
+
 			// Clear the error message.
 			ShowError(null);
 

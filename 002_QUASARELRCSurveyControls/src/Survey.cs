@@ -462,6 +462,8 @@ namespace QUASAREL.RC.Survey.Controls
 
         private void ControlSurvey_Loaded(object sender, RoutedEventArgs e)
         {
+            // Loaded again when shown again: the categories are fetched only once.
+            this.Loaded -= ControlSurvey_Loaded;
             this.LoadSurvey();
         }
 

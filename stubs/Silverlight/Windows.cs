@@ -171,7 +171,6 @@ namespace System.Windows
         internal Dictionary<string, object> NameScope;
         internal readonly Dictionary<string, object> Attached = new Dictionary<string, object>();
         private bool live;
-        private bool loadedRaised;
 
         public string Name { get; set; }
         public DependencyObject Parent { get; internal set; }
@@ -232,9 +231,8 @@ namespace System.Windows
         {
             if (live == value) return;
             live = value;
-            if (live && !loadedRaised)
+            if (live)
             {
-                loadedRaised = true;
                 Dispatcher.BeginInvoke(() => { if (null != Loaded) Loaded(this, new RoutedEventArgs { OriginalSource = this }); });
             }
             else if (!live && null != Unloaded)

@@ -54,6 +54,10 @@ namespace QUASAREL.Tests
             string seen = Ui.Output(() => host.Act("click buttonSave"));
             Assert.Contains("MessageBox: Information: Your score has been saved.", seen);
             Assert.Contains("Invoke: close()", seen);
+
+            // A page inside the services' folder finds them beside it.
+            host = new Host("QUASAREL.RC.Survey", Server.Url + "/QUASAREL.RC.Survey.WebProxy/index.aspx?" + Score(Guid.NewGuid(), 1), Host.ParseInit(Server.SurveyInit));
+            Assert.Contains("Text=\"Call handling\"", host.Print());
         }
 
         [Fact]
@@ -83,7 +87,7 @@ namespace QUASAREL.Tests
             string report = Ui.Output(() => host.Act("click dataGridSurveySessions/0/Report"));
             Assert.Contains("ReportViewer.aspx?Surveys/ConversationSurvey&rs:Command=Render&conversationGUID=" + conversation + "&surveyID=1", report);
             string start = Ui.Output(() => host.Act("click dataGridSurveys/1/Start"));
-            Assert.Contains("Navigate: " + Server.Url + "/index.aspx?" + Score(conversation, 2), start);
+            Assert.Contains("Navigate: " + Server.Url + "/index.aspx?" + Score(conversation, 2) + " _blank", start);
             Assert.Empty(Silverlight.Host.Tree.OpenWindows);
 
             host = Server.StartSurvey("cmd=srv_list_ext&cnv_guid=" + conversation + "&review_type_sessions=customer");
@@ -161,6 +165,9 @@ namespace QUASAREL.Tests
             });
             Check(dialog, 1);
             Check(dialog, 8);
+            // Hidden and shown again, as in a tab: loaded again, nothing is fetched twice.
+            Ui.Run(() => { UserControl shown = dialog.HostedContent; dialog.HostedContent = null; dialog.HostedContent = shown; });
+            Assert.Equal(9, Ui.Run(() => Silverlight.Host.Tree.Descendants(dialog).OfType<Answer>().Count()));
             Ui.Run(() => { Named<TextBox>(Named<Question>(dialog, "controlQuestion_3"), "textBoxComment").Text = "Solved"; Named<TextBox>(dialog, "continueTextBox").Text = "Keep it up"; });
             Ui.Click(Named<Button>(dialog, "buttonSave"));
             Assert.NotEqual(0, saved);

@@ -53,7 +53,7 @@ namespace QUASAREL.RC.Survey.Controls.Common
                 Main.HostFullUrl, conversationGuid, conversationDate.ToString("yyyy-MM-dd")
             );
 
-            HtmlPage.Window.Navigate(new Uri(sb.ToString()), "__blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
+            HtmlPage.Window.Navigate(new Uri(sb.ToString()), "_blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace QUASAREL.RC.CommunicatorContext.Common
 				conversationGuid,
 				surveyId);
 
-			HtmlPage.Window.Navigate(new Uri(url.ToString()), "__blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
+			HtmlPage.Window.Navigate(new Uri(url.ToString()), "_blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
 		}
 
 		public static void StartSurveyListExternal(Guid conversationGuid, Nullable<QUASAREL.RC.CC.CH.Entities.Surveys.SurveyInfo.eReviewType> reviewTypeSessions)

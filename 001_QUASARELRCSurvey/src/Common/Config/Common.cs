@@ -58,7 +58,7 @@ namespace QUASAREL.RC.Survey.Common
                 );
             // Opens the score page in a separate browser window with its own chrome, so this list
             // stays open behind it.
-            HtmlPage.Window.Navigate(new Uri(sb.ToString()), "__blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
+            HtmlPage.Window.Navigate(new Uri(sb.ToString()), "_blank", "fullscreen=no,status=yes,toolbar=no,location=yes,menubar=no,directories=no,resizable=yes,scrollbars=yes");
         }
     }
 }

@@ -52,6 +52,11 @@ namespace QUASAREL.RC.Survey.Controls.Common.WS
                     absoluteUrl = absoluteUrl.Substring(0, absoluteUrl.LastIndexOf("/")) +
                         "/QUASAREL.RC.Survey.WebProxy/utilities.asmx";
                 }
+                else
+                {
+                    absoluteUrl = absoluteUrl.Substring(0, absoluteUrl.IndexOf("/QUASAREL.RC.Survey.WebProxy/")) +
+                        "/QUASAREL.RC.Survey.WebProxy/utilities.asmx";
+                }
 
                 BasicHttpBinding binding = new BasicHttpBinding();
                 binding.Security.Mode = GetBasicHttpSecurityMode(absoluteUrl);
