@@ -192,11 +192,11 @@ namespace QUASAREL.Common
                     "yyyy/MM/dd",
 
                     "yyyy-MM-dd HH:mm:ss.fff",                    
-                    "dd/MM/yyyy hh:mm:ss",
+                    "dd/MM/yyyy HH:mm:ss",
                     "dd/MM/yyyy hh:mm:ss.fff tt"
                 };
-                // Throws FormatException unless one pattern matches exactly. The "hh" patterns are
-                // 12-hour, so an hour of 13 fits only the "HH" pattern.
+                // Throws FormatException unless one pattern matches exactly. Only the pattern with
+                // "tt" reads a 12-hour "hh".
                 return DateTime.ParseExact(value, formatStrings, formatProvider, DateTimeStyles.None);
             }
             else if (typeof(Guid) == type)

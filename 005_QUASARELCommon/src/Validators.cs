@@ -46,7 +46,7 @@ namespace QUASAREL.Common
             options |= RegexOptions.ExplicitCapture;
 
 
-            RegExEmail = new Regex("\\b[A-Z0-9._%-]+@[A-Z0-9.-]+\\.[A-Z]{2,4}\\b", options);
+            RegExEmail = new Regex("^[A-Z0-9._%-]+@[A-Z0-9.-]+\\.[A-Z]{2,4}$", options);
             RegExTelephone = new Regex("^[0-9, \\ ]+$", options);
             RegExMobile = new Regex(@"^(^[0-9, \ ]+$)", options);
             RegExDDAccountNumber = new Regex(@"^[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}[\s]{0,}[\-]{0,1}[\s]{0,}[0-9]{1}$", options);

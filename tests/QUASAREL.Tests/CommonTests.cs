@@ -67,6 +67,32 @@ namespace QUASAREL.Tests
             writer.Close();
             Assert.Throws<InvalidOperationException>(() => new XmlReader(writer.Text).Read("Root", new SurveyInfo()));
         }
+
+        class Envelope : ISerializable
+        {
+            public ISerializable Body;
+            public string After;
+            public void Serialize(XmlWriter xmlWriter) { xmlWriter.WritePolymorphic("Body", Body); xmlWriter.Write("After", After); }
+            public void Deserialize(XmlReader xmlReader) { Body = xmlReader.ReadPolymorphic("Body"); After = xmlReader.Read("After"); }
+        }
+
+        [Fact]
+        public void XmlReaderReadsItemsThroughAFactoryAndMovesPastAnEmptyPolymorphicElement()
+        {
+            var writer = new XmlWriter();
+            writer.Write("Surveys", "Survey", new[] { new SurveyInfo { ID = 1 }, new SurveyInfo { ID = 2 } });
+            writer.Close();
+            SurveyInfo[] surveys = new XmlReader(writer.Text).Read<SurveyInfo>("Surveys", "Survey", () => new SurveyInfo());
+            Assert.Equal(new int?[] { 1, 2 }, Array.ConvertAll(surveys, s => s.ID));
+
+            writer = new XmlWriter();
+            writer.Write("Envelope", new Envelope { Body = new QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation.Hold(), After = "next" });
+            writer.Close();
+            var copy = new Envelope();
+            new XmlReader(writer.Text).Read("Envelope", copy);
+            Assert.IsType<QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation.Hold>(copy.Body);
+            Assert.Equal("next", copy.After);
+        }
     }
 
     public class ValuesTests
@@ -101,6 +127,7 @@ namespace QUASAREL.Tests
             Assert.Equal(5, empty.GetSafeDefault(5));
             Assert.False(empty.EqualsSafe(0));
             Assert.Equal(1, empty.CompareTo(new Values.Int32(1)));
+            Assert.Equal(-1, new Values.Int32(1).CompareTo(empty));
             Assert.True(new Values.Int32(1).CompareTo(new Values.Int32(2)) < 0);
 
             var copy = new Values.Int32();
@@ -127,6 +154,7 @@ namespace QUASAREL.Tests
         {
             Assert.Equal(new DateTime(2024, 3, 1), Formats.FromString("01/03/2024", typeof(DateTime)));
             Assert.Equal(new DateTime(2024, 3, 1, 13, 5, 0), Formats.FromString("2024-03-01 13:05:00.000", typeof(DateTime)));
+            Assert.Equal(new DateTime(2024, 3, 1, 13, 5, 0), Formats.FromString("01/03/2024 13:05:00", typeof(DateTime)));
             Assert.Equal(12, Formats.FromString("12.7", typeof(int)));
             Assert.Null(Formats.FromString("", typeof(int)));
             Assert.Throws<FormatException>(() => Formats.FromString("2024.13.45", typeof(DateTime)));

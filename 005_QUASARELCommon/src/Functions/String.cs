@@ -95,6 +95,8 @@ namespace QUASAREL.Common.Functions
             if (text.Length == 0) return text;
 
             StringBuilder tb = new StringBuilder(text);
+            // Ampersands are escaped first, so the entities added below keep theirs.
+            tb.Replace("&", "&amp;");
             // Three spaces are replaced before two, so a three-space run becomes a single "&nbsp;
             // &nbsp;" instead of a pair plus a space.
             tb.Replace("\t", "&nbsp; &nbsp;");
@@ -108,11 +110,13 @@ namespace QUASAREL.Common.Functions
             tb.Replace("'", "&apos;");
             StringReader sr = new StringReader(tb.ToString());
             StringWriter sw = new StringWriter();
-            // ReadLine splits on \r\n, \n or \r. Lines are joined with "<br />" and the line-break
-            // characters are dropped.
+            // ReadLine splits on \r\n, \n or \r. Lines, empty ones too, are joined with "<br />"
+            // and the line-break characters are dropped.
+            bool firstLine = true;
             while (sr.Peek() > -1)
             {
-                if (sw.GetStringBuilder().Length > 0) sw.Write("<br />");
+                if (!firstLine) sw.Write("<br />");
+                firstLine = false;
                 sw.Write(sr.ReadLine());
             }
             return sw.GetStringBuilder().ToString();

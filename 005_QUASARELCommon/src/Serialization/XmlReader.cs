@@ -99,7 +99,7 @@ namespace QUASAREL.Common.Serialization
     }
 
 
-    public void Read<T>(String startElement, String itemElement, Factory factory = null )
+    public T[] Read<T>(String startElement, String itemElement, Factory factory = null )
         where T : ISerializable
     {
         Verify.String(startElement, "startElement");
@@ -137,6 +137,8 @@ namespace QUASAREL.Common.Serialization
             }
             this.xmlReader.ReadEndElement();
         }
+
+        return list.ToArray();
     }
 
     public ISerializable ReadPolymorphic(String startElement )
@@ -184,6 +186,10 @@ namespace QUASAREL.Common.Serialization
             this.xmlReader.ReadStartElement();
             s.Deserialize(this);
             this.xmlReader.ReadEndElement();
+        }
+        else
+        {
+            this.xmlReader.Read();
         }
 
         return s;

@@ -202,7 +202,8 @@ namespace QUASAREL.Common.Values.Generic
             }
             else
             {
-                return ((System.IComparable)innerValue).CompareTo(value.innerValue);
+                // A null value ranks greater from either side.
+                return value.IsNull ? -1 : ((System.IComparable)innerValue).CompareTo(value.innerValue);
             }
         }
         

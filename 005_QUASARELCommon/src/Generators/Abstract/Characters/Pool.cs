@@ -14,8 +14,9 @@ namespace QUASAREL.Common.Generators.Abstract.Characters
 
         public Pool()
         {
-            // Each instance gets its own generator, seeded from the clock.
-            rand = new Random((int) System.DateTime.Now.Ticks);
+            // Each instance gets its own generator with its own random seed, so pools made within
+            // the same clock tick still differ.
+            rand = new Random();
         }
 
         public Char At(int index)
