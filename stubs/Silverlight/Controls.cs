@@ -310,7 +310,8 @@ namespace System.Windows.Controls
             OnClosing(e);
             if (e.Cancel || !Open.Remove(this)) return;
             SetLive(false);
-            OnClosed(EventArgs.Empty);
+            // Closed follows once the closing animation has run.
+            Dispatcher.BeginInvoke(() => OnClosed(EventArgs.Empty));
         }
 
         protected virtual void OnClosing(CancelEventArgs e) { if (null != Closing) Closing(this, e); }

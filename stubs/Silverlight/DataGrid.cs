@@ -106,6 +106,8 @@ namespace System.Windows.Controls
             get { return itemsSource; }
             set
             {
+                // As a dependency property: the same collection again changes nothing.
+                if (ReferenceEquals(itemsSource, value)) return;
                 itemsSource = value;
                 Build();
             }

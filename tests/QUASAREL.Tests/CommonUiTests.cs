@@ -92,6 +92,10 @@ namespace QUASAREL.Tests
 
             Ui.Run(() => ProgressDialog.InProgress("c", "Again"));
             Assert.Single(Tree.OpenWindows.OfType<ProgressModal>());
+            // A task that starts while the last window is still closing gets a window of its own.
+            Ui.Run(() => { ProgressDialog.Completed("c"); ProgressDialog.InProgress("d", "Next"); });
+            modal = Tree.OpenWindows.OfType<ProgressModal>().Single();
+            Assert.Equal("Next", ((ProgressMessage)Tree.Rows((DataGrid)modal.FindName("dataGridMessages")).Single().Key).Text);
             Ui.Run(() => ProgressDialog.CancelAll());
             Assert.Empty(Tree.OpenWindows.OfType<ProgressModal>());
         }

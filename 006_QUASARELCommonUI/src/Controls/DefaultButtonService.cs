@@ -36,9 +36,12 @@ namespace QUASAREL.Common.UI.Controls
             // We can make this multi-platform by verifying we can get the UIElement...
             UIElement element = d as UIElement;
 
-            // Set our event to handle the button push
+            // Set our event to handle the button push, once however often the value changes
             if (element != null)
+            {
+                element.KeyUp -= new KeyEventHandler(uiElement_KeyUp);
                 element.KeyUp += new KeyEventHandler(uiElement_KeyUp);
+            }
         }
 
         /// <summary>

@@ -17,16 +17,16 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
             // string throws here, not in the caller.
             Deployment.Current.Dispatcher.BeginInvoke(() =>
             {
-                // Guards modalDialog against the Closed handler clearing it.
+                // Guards modalDialog against the Closing handler clearing it.
                 lock (syncAccess)
                 {
                     if (null == modalDialog)
                     {
                         modalDialog = new ProgressModal();
 
-                        // Closed clears the static reference, so the next InProgress opens a new
-                        // window.
-                        modalDialog.Closed += new System.EventHandler(modalDialog_Closed);
+                        // Closing clears the static reference as the close starts, so the next
+                        // InProgress opens a new window even while this one is still closing.
+                        modalDialog.Closing += new System.EventHandler<System.ComponentModel.CancelEventArgs>(modalDialog_Closing);
                         modalDialog.Show();
 
                         modalDialog.Append(key, string.Format(message, args));
@@ -68,7 +68,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
             });
         }
 
-        static void modalDialog_Closed(object sender, System.EventArgs e)
+        static void modalDialog_Closing(object sender, System.EventArgs e)
         {
             lock (syncAccess)
             {

@@ -36,6 +36,8 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
 
             messages.Add(key, new ProgressMessage { Text = text, Status = PorgressStatus.InProgress });
 
+            // Values is the same collection, so the grid re-reads its rows only from a new source.
+            dataGridMessages.ItemsSource = null;
             dataGridMessages.ItemsSource = messages.Values;
         }
 
