@@ -30,6 +30,7 @@ namespace QUASAREL.Tests
             Assert.Equal(Info.MonitoringStatus.SupervisorBargedIn, info.Monitoring);
             Assert.Equal(12, info.RecorderPauseLength);
             Assert.Null(RoundTrip<Info>(new Info()).RecorderPauseLength);
+            Assert.Equal(5000000000, RoundTrip<Info>(new Info { RecorderPauseLength = 5000000000 }).RecorderPauseLength);
 
             var caller = RoundTrip<Caller>(new Caller { CustomerEndPointId = 4, SIP = "sip:c@x", Telephone = "0123" });
             Assert.Equal(4, caller.CustomerEndPointId);

@@ -124,7 +124,7 @@ namespace QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation
             // Casting an int to an enum does not check the value, so an unknown number such as 7
             // becomes an undefined MonitoringStatus without any error.
             Monitoring = (MonitoringStatus)(Int32)xmlReader.ReadInt32("Monitoring");
-            RecorderPauseLength = (Int64?)xmlReader.ReadInt32("RecorderPauseLength") ;
+            RecorderPauseLength = xmlReader.ReadInt64("RecorderPauseLength");
         }
 
         #endregion
