@@ -131,9 +131,10 @@ namespace QUASAREL.RC.Survey
             try
             {
                 string errMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
-                // Double quotes become single quotes and CRLF becomes a literal \n so the message
-                // stays one valid JavaScript string literal inside the Eval call below.
-                errMsg = errMsg.Replace('"', '\'').Replace("\r\n", @"\n");
+                // Backslashes are doubled, double quotes become single quotes and line breaks become
+                // a literal \n so the message stays one valid JavaScript string literal inside the
+                // Eval call below.
+                errMsg = errMsg.Replace(@"\", @"\\").Replace('"', '\'').Replace("\r\n", @"\n").Replace("\n", @"\n");
 
                 System.Windows.Browser.HtmlPage.Window.Eval("throw new Error(\"Unhandled Error in Silverlight Application " + errMsg + "\");");
             }

@@ -90,9 +90,10 @@ namespace QUASAREL.RC.CommunicatorContext
 			try
 			{
 				string error = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
-				// Double quotes become single quotes and CRLF becomes a literal \n so the text
-				// cannot close the JavaScript string literal built below.
-				error = error.Replace('"', '\'').Replace("\r\n", @"\n");
+				// Backslashes are doubled, double quotes become single quotes and line breaks
+				// become a literal \n so the text cannot close the JavaScript string literal built
+				// below.
+				error = error.Replace(@"\", @"\\").Replace('"', '\'').Replace("\r\n", @"\n").Replace("\n", @"\n");
 
 				// Throwing inside the page surfaces the error in the browser's script error
 				// reporting; any failure here is ignored so reporting never raises a second error.

@@ -78,7 +78,9 @@ namespace QUASAREL.Tests
         {
             Host host = Start("Agent");
             Context(host, new Caller { CustomerEndPointId = 1, Telephone = "1" });
-            Assert.Contains(Sent("Communicator.Lync.Conversation.Hold"), Act(host, "click agentControls/buttonHold"));
+            // Taken out of the window and put back: loaded again, one click still sends one Hold.
+            Ui.Run(() => { var agent = (FrameworkElement)host.Find("agentControls"); var panel = (Panel)agent.Parent; panel.Children.Remove(agent); panel.Children.Add(agent); });
+            Assert.Single(Regex.Matches(Act(host, "click agentControls/buttonHold"), Regex.Escape(Sent("Communicator.Lync.Conversation.Hold"))));
             Context(host, new Info { IsOnHold = true });
             Assert.Contains(Sent("Communicator.Lync.Conversation.Resume"), Act(host, "click agentControls/buttonResume"));
             Assert.Contains(Sent("Communicator.Lync.Recorder.Pause"), Act(host, "click buttoCardDataProtection"));
@@ -125,6 +127,11 @@ namespace QUASAREL.Tests
             Assert.Equal("Please hand over", Get<TextBlock>(host, "textBlockInlineMessage").Text);
             Assert.Contains("Sound: ", seen);
             Assert.Contains("MessageBox: Operation completed: Please hand over", seen);
+
+            // A repeated sound plays its full count again after the last one finished.
+            var sound = Get<QUASAREL.RC.CommunicatorContext.Common.PlaySound>(host, "controlPlaySound");
+            byte[] beep = QUASAREL.RC.CommunicatorContext.Resources.Caching.GetByteData("sound_beep_24_mp3");
+            Assert.Equal(2, Regex.Matches(Ui.Output(() => Ui.Run(() => sound.Play(beep, 2))), "Sound: ").Count);
         }
 
         [Fact]
@@ -183,6 +190,8 @@ namespace QUASAREL.Tests
             Assert.True(Get<Button>(host, "buttonWhisper").IsEnabled);
 
             Context(host, new Info { Guid = Conversation, Monitoring = Info.MonitoringStatus.SupervisorListening });
+            Assert.False(Get<Button>(host, "buttonMonitor").IsEnabled);
+            Context(host, new Info { Guid = Conversation });
             foreach (string tool in new[] { "Monitor", "Whisper", "BargeIn" })
             {
                 string sent = Act(host, "click button" + tool);

@@ -33,6 +33,7 @@ namespace QUASAREL.RC.CommunicatorContext.Common
 
 			this.fileData = fileData;
 			this.repeatCount = repeatCount;
+			this.repeatIndex = 0;
 			this.popupMessage = popupMessage;
 
 			this.PlayInternal();
@@ -53,7 +54,7 @@ namespace QUASAREL.RC.CommunicatorContext.Common
 		public void Stop()
 		{
 			Reset();
-			// The repeat count restarts only on an explicit Stop; Reset alone keeps it so
+			// The repeat count restarts on an explicit Stop and on Play; Reset alone keeps it so
 			// MediaEnded can count plays.
 			repeatIndex = 0;
 		}

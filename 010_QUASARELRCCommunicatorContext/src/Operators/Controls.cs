@@ -69,10 +69,13 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
 		protected virtual void OnLoaded(object sender, RoutedEventArgs e)
 		{
 			// Handlers are wired only at run time because the designer cannot supply the
-			// overridden buttons.
+			// overridden buttons. Loaded comes again each time the control is shown again, so a
+			// handler is removed before it is added.
 			if (!DesignerProperties.IsInDesignTool)
 			{
+				this.ButtonHold.Click -= this.ButtonHold_Click;
 				this.ButtonHold.Click += this.ButtonHold_Click;
+				this.ButtonResume.Click -= this.ButtonResume_Click;
 				this.ButtonResume.Click += this.ButtonResume_Click;
 			}
 		}

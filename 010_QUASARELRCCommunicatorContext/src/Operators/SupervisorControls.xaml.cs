@@ -70,7 +70,8 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
             base.UpdateInfo(conversationInfo);
 
             // Enable / disable the buttons acording to conversationInfo.Monitoring.
-            buttonMonitor.IsEnabled = (Info.MonitoringStatus.None != conversationInfo.Monitoring);
+            // Monitor is disabled while already listening.
+            buttonMonitor.IsEnabled = (Info.MonitoringStatus.SupervisorListening != conversationInfo.Monitoring);
             // Whisper is disabled while already whispering, so the same mode can't be requested
             // twice.
             buttonWhisper.IsEnabled = (Info.MonitoringStatus.SupervisorWhispering != conversationInfo.Monitoring);
