@@ -136,14 +136,17 @@ namespace QUASAREL.Common.Async
 
                 if(null != AsyncDelegate.delegateRegistrar)
                 {
-                    try
+                    // Each delegate runs in its own try, so an exception from one is swallowed and
+                    // the rest of the invocation list still runs.
+                    foreach (AsyncDelegate<T>.Delegate registered in AsyncDelegate.delegateRegistrar.GetInvocationList())
                     {
-                        // An exception from one delegate stops the rest of the invocation list and
-                        // is swallowed.
-                        AsyncDelegate.delegateRegistrar(AsyncDelegate.t);
-                    }
-                    catch
-                    {
+                        try
+                        {
+                            registered(AsyncDelegate.t);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 
