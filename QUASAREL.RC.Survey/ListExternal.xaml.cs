@@ -71,10 +71,10 @@ namespace QUASAREL.RC.Survey
             modalDialog.Show(null);
         }
 
-        void OpenSurvey(SessionInfo surveyInfo)
+        void OpenSurvey(SessionInfo sessionInfo)
         {
             // Survey.ID is nullable here. Value throws if a session arrives without a survey id.
-            Functions.StartSurveyExternal(ConversationGuid, surveyInfo.Survey.ID.Value);
+            Functions.StartSurveyExternal(ConversationGuid, sessionInfo.Survey.ID.Value);
         }
 
     }

@@ -71,12 +71,12 @@ namespace QUASAREL.RC.Survey
             this.gridScoring.Visibility = Visibility.Collapsed;
         }
 
-        void OnAverageChange(double d)
+        void OnAverageChange(double average)
         {
             this.gridScoring.Visibility = Visibility.Visible;
             // The format "##.##" has no mandatory digits. For example, 7.456 shows as "7.46", 0.5
             // as ".5", and 0 as an empty string.
-            this.labelScoring.Text = d.ToString("##.##");
+            this.labelScoring.Text = average.ToString("##.##");
         }
 
         /// <summary>

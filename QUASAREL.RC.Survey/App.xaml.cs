@@ -25,27 +25,20 @@ namespace QUASAREL.RC.Survey
         {
             get
             {
-                       UIElement visual       = null;
-
-                ScoreExternal     scoreVisual;
-                ListExternal      listVisual;
+                UIElement visual = null;
                 // CMD is lower-cased and trimmed, so "Score_Ext " matches. With no cmd key it is
                 // null and the default case applies.
                 switch (CMD)
                 {
                     case "score_ext":
-                        scoreVisual = new ScoreExternal(ConversationGuid, SurveyId);
-                        visual      = scoreVisual;
-
+                        visual = new ScoreExternal(ConversationGuid, SurveyId);
                         break;
                     case "list_ext":
                     case "srv_list_ext":
-                        listVisual = new ListExternal(ConversationGuid, ReviewTypeSessions);
-                        visual      = listVisual;
-
+                        visual = new ListExternal(ConversationGuid, ReviewTypeSessions);
                         break;
                     default:
-                        visual       = new TextBlock() { Text = "The current request is unknown" };
+                        visual = new TextBlock() { Text = "The current request is unknown" };
                         break;
                 }
                 return visual;
