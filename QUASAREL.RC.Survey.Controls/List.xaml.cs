@@ -23,7 +23,7 @@ namespace QUASAREL.RC.Survey.Controls
 		#region Members
 
 		// Events
-		public delegate void OpenSurvey(SessionInfo survey);
+		public delegate void OpenSurvey(SessionInfo session);
 		/// <summary>
 		/// Raised with the chosen session after the dialog has closed; left null, a click only
 		/// closes the dialog.
@@ -200,9 +200,9 @@ namespace QUASAREL.RC.Survey.Controls
 				if (e.Error != null)
 					throw e.Error;
 
-				SessionInfo[] surveys = Functions.Deserialize<SessionInfo[]>(e.Result.ToString());
+				SessionInfo[] sessions = Functions.Deserialize<SessionInfo[]>(e.Result.ToString());
 
-				dataGridSurveySessions.ItemsSource = surveys;
+				dataGridSurveySessions.ItemsSource = sessions;
 			}
 			catch (Exception ex)
 			{
@@ -238,9 +238,9 @@ namespace QUASAREL.RC.Survey.Controls
 				if (e.Error != null)
 					throw e.Error;
 
-				SessionInfo[] surveys = Functions.Deserialize<SessionInfo[]>(e.Result.ToString());
+				SessionInfo[] sessions = Functions.Deserialize<SessionInfo[]>(e.Result.ToString());
 
-				dataGridSurveySessions.ItemsSource = surveys;
+				dataGridSurveySessions.ItemsSource = sessions;
 			}
 			catch (Exception ex)
 			{
@@ -272,8 +272,8 @@ namespace QUASAREL.RC.Survey.Controls
 
 		private void dataGridSurveySessions_LoadingRow(object sender, DataGridRowEventArgs e)
 		{
-			SessionInfo survey = (SessionInfo)e.Row.DataContext;
-			if (survey == null)
+			SessionInfo session = (SessionInfo)e.Row.DataContext;
+			if (session == null)
 				return;
 
 			// Get the conversation report link and set it up.
@@ -284,16 +284,16 @@ namespace QUASAREL.RC.Survey.Controls
 				if (ConversationGuid != null)
 				{
 					// The conversation guid is passed through Strip before going into the report
-					// URL; survey.Survey.ID must have a value or this throws.
+					// URL; session.Survey.ID must have a value or this throws.
 					linkReport.NavigateUri = new Uri(Main.GetReportViewURL(Config.Reports.SurveyConversationReportName,
 						new string[] { "conversationGUID", "surveyID" },
-						new string[] { QUASAREL.Common.Functions.Guid.Strip((Guid)ConversationGuid), survey.Survey.ID.Value.ToString() }));
+						new string[] { QUASAREL.Common.Functions.Guid.Strip((Guid)ConversationGuid), session.Survey.ID.Value.ToString() }));
 				}
 				else if (DocumentId != null)
 				{
 					linkReport.NavigateUri = new Uri(Main.GetReportViewURL(Config.Reports.SurveyDocumentReportName,
 						new string[] { "documentId", "surveyID" },
-						new string[] { DocumentId, survey.Survey.ID.Value.ToString() }));
+						new string[] { DocumentId, session.Survey.ID.Value.ToString() }));
 				}
 			}
 		}
@@ -308,7 +308,6 @@ namespace QUASAREL.RC.Survey.Controls
 			// A new session wrapping only the chosen survey marks a fresh, editable start rather
 			// than reopening a saved one.
 			SessionInfo sessionStart = new SessionInfo();
-			sessionStart.Survey = new SurveyInfo();
 			sessionStart.Survey = survey;
 			sessionStart.ReadOnly = false;
 

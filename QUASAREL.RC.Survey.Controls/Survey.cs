@@ -265,7 +265,7 @@ namespace QUASAREL.RC.Survey.Controls
             // nothing is selected, so numAnswers is never 0 in the division.
             if (sum > 0)
             {
-                total = sum / ((double)numAnswers);
+                total = sum / numAnswers;
             }
 
             // Listeners get the value on every call, including 0.0 when nothing scored is
@@ -417,9 +417,7 @@ namespace QUASAREL.RC.Survey.Controls
 
                 // The saved answers are kept in Answers for the category controls built
                 // afterwards.
-                QUASAREL.RC.CC.CH.Entities.Surveys.Sessions.AnswerInfo[] values = Serialization.Deserialize<AnswerInfo[]>(e.Result.ToString());
-
-                this.Answers = values;
+                this.Answers = Serialization.Deserialize<AnswerInfo[]>(e.Result.ToString());
 
                 // Categories are requested only after Answers is assigned, keeping the load order
                 // set up in LoadSurvey.

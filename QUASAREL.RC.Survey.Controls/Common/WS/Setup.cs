@@ -66,8 +66,7 @@ namespace QUASAREL.RC.Survey.Controls.Common.WS
                 binding.MaxBufferSize = int.MaxValue;
 
                 EndpointAddress endPoint = new EndpointAddress(absoluteUrl);
-                QUASAREL.RC.Survey.Controls.Utilities.utilitiesSoapClient s = new utilitiesSoapClient(binding, endPoint);
-                return s;
+                return new utilitiesSoapClient(binding, endPoint);
             }
         }
         #endregion 
