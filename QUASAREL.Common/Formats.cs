@@ -210,8 +210,7 @@ namespace QUASAREL.Common
                 // Truncates rather than rounds: "12.7" becomes "12".
                 value = value.Substring(0, value.IndexOf("."));
             }
-            var convertValue = Convert.ChangeType(value, type, new CultureInfo("en-GB"));
-            return convertValue;
+            return Convert.ChangeType(value, type, new CultureInfo("en-GB"));
         }
 
         /// <summary>

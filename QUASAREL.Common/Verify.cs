@@ -75,7 +75,7 @@ namespace QUASAREL.Common
             try
             {
                 // The parsed value is discarded; only whether construction succeeds matters.
-                System.Guid dummy = new System.Guid(quoteGuidStr);
+                new System.Guid(quoteGuidStr);
             }
             catch (Exception)
             {

@@ -24,7 +24,7 @@ namespace QUASAREL.Common.Functions
         public static bool Value(bool? value, bool defaultValue = false)
         {
             // Null gives defaultValue, which is false unless given.
-            if (value.HasValue && value.HasValue)
+            if (value.HasValue)
                 return value.Value;
             return defaultValue;
         }

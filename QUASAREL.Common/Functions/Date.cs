@@ -38,7 +38,7 @@ namespace QUASAREL.Common.Functions
             return date.ToString("d", cultureInfo);
         }
 
-        public static int AgeFromBob(DateTime dob)
+        public static int AgeFromDob(DateTime dob)
         {
             // Uses local time. Subtracts one when this year's birthday is still ahead, comparing
             // month and then day.

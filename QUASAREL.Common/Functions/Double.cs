@@ -24,7 +24,7 @@ namespace QUASAREL.Common.Functions
         public static double Value(double? value, double defaultValue = 0.0)
         {
             // Null gives defaultValue, which is 0.0 unless given.
-            if (value.HasValue && value.HasValue)
+            if (value.HasValue)
                 return value.Value;
             return defaultValue;
         }

@@ -10,11 +10,11 @@ namespace QUASAREL.Common.Functions
         public static string Strip(System.Guid guid)
         {
             // Yields 32 hex digits in hyphenated groups, in lower case.
-            string guidStip = guid.ToString();
-            guidStip = guidStip.Replace("{", "");
-            guidStip = guidStip.Replace("}", "");
-            guidStip = guidStip.ToLower();
-            return guidStip;
+            string stripped = guid.ToString();
+            stripped = stripped.Replace("{", "");
+            stripped = stripped.Replace("}", "");
+            stripped = stripped.ToLower();
+            return stripped;
         }
 
         /// <summary>

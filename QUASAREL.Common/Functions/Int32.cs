@@ -37,7 +37,7 @@ namespace QUASAREL.Common.Functions
         public static int Value(int? value, int defaultValue = 0)
         {
             // Null gives defaultValue.
-            if (value.HasValue && value.HasValue)
+            if (value.HasValue)
                 return value.Value;
             return defaultValue;
         }

@@ -60,7 +60,7 @@ namespace QUASAREL.Common.Functions
         /// <summary>
         /// Return string with the fist char to upper
         /// </summary>
-        public static string GetFirsToUpper(string variable)
+        public static string GetFirstToUpper(string variable)
         {
             if (Verify.String(variable))
             {

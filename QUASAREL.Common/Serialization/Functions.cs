@@ -47,8 +47,7 @@ namespace QUASAREL.Common.Serialization
         public static XDocument ToXDocument(object data)
         {
             // Round-trips through a string. XDocument.Parse throws if that XML is malformed.
-            XDocument doc = XDocument.Parse(SerializeToString(data));
-            return doc;
+            return XDocument.Parse(SerializeToString(data));
         }
 
         /// <summary>

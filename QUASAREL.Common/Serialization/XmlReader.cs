@@ -72,16 +72,16 @@ namespace QUASAREL.Common.Serialization
         }
         else
         {
-            ConstructorInfo contructorInfo = typeof(T).GetConstructor(new Type[] { });
+            ConstructorInfo constructorInfo = typeof(T).GetConstructor(new Type[] { });
 
-            Verify.Reference(contructorInfo, "contructorInfo");
+            Verify.Reference(constructorInfo, "constructorInfo");
 
             this.xmlReader.ReadStartElement(startElement);
             if (xmlReader.NodeType == XmlNodeType.Element)
             {
                 do
                 {
-                    T item = (T)contructorInfo.Invoke(new Object[] { });
+                    T item = (T)constructorInfo.Invoke(new Object[] { });
                     Verify.Reference(item, "Failed to call factory");
 
                     xmlReader.ReadStartElement(itemElement);
@@ -174,11 +174,11 @@ namespace QUASAREL.Common.Serialization
             throw new Exception(string.Format("Class {0} must be ISerializable", className));
         }
 
-        ConstructorInfo contructorInfo = type.GetConstructor(new Type[] { });
+        ConstructorInfo constructorInfo = type.GetConstructor(new Type[] { });
 
-        Verify.Reference(contructorInfo, "contructorInfo");
+        Verify.Reference(constructorInfo, "constructorInfo");
 
-        ISerializable s = (ISerializable)contructorInfo.Invoke(new Object[] { });
+        ISerializable s = (ISerializable)constructorInfo.Invoke(new Object[] { });
 
 
         if (xmlReader.IsEmptyElement == false)

@@ -86,7 +86,7 @@ namespace QUASAREL.Common.Values
                 }
                 else
                 {
-                    base.InnerObject = (int)((Object)(int)value);
+                    base.InnerObject = (int)value;
                 }
             }
         }

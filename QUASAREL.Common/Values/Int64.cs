@@ -9,7 +9,9 @@ namespace QUASAREL.Common.Values
         public Int64() : base()
         { }
         public Int64(long value) : base(value)
-        { } public override void SetString(string valueAsString)
+        { }
+
+        public override void SetString(string valueAsString)
         {
             if (Verify.String(valueAsString))
             {
@@ -18,5 +20,5 @@ namespace QUASAREL.Common.Values
                 InnerValue = long.Parse(valueAsString);
             }
         }
-      }
+    }
 }

@@ -79,7 +79,7 @@ namespace QUASAREL.Common.Values.Generic
         {
             get
             {
-                return (IsNull && (!IsNull || (IsNull && !IsNullSpecified))) ? -1 : 0;
+                return (IsNull && !IsNullSpecified) ? -1 : 0;
             }
         }
 

@@ -30,7 +30,7 @@ namespace QUASAREL.Common.Generators.Abstract.Characters
         {
             Verify.Reference(All, "All");
             // Next(Count) returns 0 to Count-1.
-            return All[(int)rand.Next(Count)];	// Random < Max
+            return All[rand.Next(Count)];	// Random < Max
         }
     }
 }

@@ -1,10 +1,10 @@
- using System;
+using System;
 using System.Linq;
 using System.Text;
 
 namespace QUASAREL.Common.Generators.Characters.Pools
 {
-    public class    Punctuations : Abstract.Characters.Pool
+    public class Punctuations : Abstract.Characters.Pool
     {
         private static string all;
 

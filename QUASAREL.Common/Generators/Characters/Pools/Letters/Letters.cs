@@ -13,7 +13,6 @@ namespace QUASAREL.Common.Generators.Characters.Pools.Letters
 
         static LowCase()
         {
-            all = null;
             StringBuilder sb = new StringBuilder();
             // 26 consecutive code points, matching Count.
             for (int c = 0x61; c < 0x7b; c++)
