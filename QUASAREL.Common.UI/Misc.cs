@@ -13,7 +13,7 @@ namespace QUASAREL.Common.UI
         /// Return true if the Checkbox is checked
         /// </summary>
         /// <param name="checkBox"></param>
-        public static bool Ischecked(CheckBox checkBox)
+        public static bool IsChecked(CheckBox checkBox)
         {
             // Null (indeterminate) counts as unchecked.
             return (checkBox.IsChecked.HasValue && checkBox.IsChecked.Value);
@@ -24,7 +24,7 @@ namespace QUASAREL.Common.UI
         /// </summary>
         /// <param name="radioButton"></param>
         /// <returns></returns>
-        public static bool Ischecked(RadioButton radioButton)
+        public static bool IsChecked(RadioButton radioButton)
         {
             // Null (indeterminate) counts as unchecked.
             return (radioButton.IsChecked.HasValue && radioButton.IsChecked.Value);
@@ -53,7 +53,7 @@ namespace QUASAREL.Common.UI
         /// firstLevel picks the pair of colours and alternate picks one of the pair, giving four
         /// shades. The rectangle starts at column 0 and spans columnSpan columns.
         /// </summary>
-        public static void SetTableRowAlternateBackground1(Grid grid, bool firstLevel, bool alternate, int rowIndex, int columnIndex, int columnSpan)
+        public static void SetTableRowAlternateBackground(Grid grid, bool firstLevel, bool alternate, int rowIndex, int columnIndex, int columnSpan)
         {
             Rectangle rect = new Rectangle();
             rect.VerticalAlignment = VerticalAlignment.Stretch;

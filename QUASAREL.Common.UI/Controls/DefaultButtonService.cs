@@ -76,9 +76,9 @@ namespace QUASAREL.Common.UI.Controls
                 return;
 
             // Simulate the click of the default button
-            var bAP = new ButtonAutomationPeer(targetButton);
-            IInvokeProvider bAPInv = bAP as IInvokeProvider;
-            bAPInv.Invoke();
+            var peer = new ButtonAutomationPeer(targetButton);
+            IInvokeProvider invokeProvider = peer as IInvokeProvider;
+            invokeProvider.Invoke();
         }
     }
 }

@@ -147,7 +147,7 @@ namespace QUASAREL.Common.UI.Shared
             {
                 // Only unchecked boxes are changed, so already checked ones are not reported
                 // again.
-                if (!Misc.Ischecked(checkBox))
+                if (!Misc.IsChecked(checkBox))
                 {
                     checkBox.IsChecked = true;
                     if (notifyOnce)
@@ -177,7 +177,7 @@ namespace QUASAREL.Common.UI.Shared
 
             foreach (CheckBox checkBox in mapping.Keys)
             {
-                if (Misc.Ischecked(checkBox))
+                if (Misc.IsChecked(checkBox))
                 {
                     checkBox.IsChecked = false;
                     if (notifyOnce)

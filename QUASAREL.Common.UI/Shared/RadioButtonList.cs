@@ -173,12 +173,12 @@ namespace QUASAREL.Common.UI.Shared
         {
             // The list enumerator is a struct, so the casts box it; changing the items while
             // enumerating fails.
-            return (IEnumerator)items.GetEnumerator();
+            return items.GetEnumerator();
         }
 
         public IEnumerator<ListItem> GetEnumerator()
         {
-            return (IEnumerator<ListItem>)items.GetEnumerator();
+            return items.GetEnumerator();
         }
 
         public void Add(ListItem item, bool selected)

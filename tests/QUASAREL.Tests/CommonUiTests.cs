@@ -278,7 +278,7 @@ namespace QUASAREL.Tests
                 var grid = new Grid();
                 Misc.SetTableHeading(grid, 1, "Score", 2);
                 Misc.SetTableSectionSplitter(grid, "Section", 0, 3);
-                Misc.SetTableRowAlternateBackground1(grid, true, false, 4, 0, 2);
+                Misc.SetTableRowAlternateBackground(grid, true, false, 4, 0, 2);
                 Assert.Equal(5, grid.Children.Count);
                 var heading = grid.Children.OfType<TextBlock>().First();
                 Assert.Equal("Score", heading.Text);
@@ -286,7 +286,7 @@ namespace QUASAREL.Tests
                 Assert.Equal(2, Grid.GetRow(heading));
                 Misc.ClearAllChildren(grid, 1, 2);
                 Assert.Equal(3, grid.Children.Count);
-                Assert.False(Misc.Ischecked(new CheckBox { IsChecked = null }));
+                Assert.False(Misc.IsChecked(new CheckBox { IsChecked = null }));
             });
         }
 

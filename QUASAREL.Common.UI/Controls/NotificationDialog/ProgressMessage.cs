@@ -6,7 +6,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
     public class ProgressMessage
     {
         public string Text { get; set; }
-        public PorgressStatus Status { get; set; }
+        public ProgressStatus Status { get; set; }
 
         public string StatusText
         {
@@ -15,7 +15,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
                 // Any status other than Completed shows as "In Progress".
                 switch (Status)
                 {
-                    case PorgressStatus.Completed:
+                    case ProgressStatus.Completed:
                         return "Completed";
                         
                     default:

@@ -34,7 +34,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
             if (messages.ContainsKey(key))
                 messages.Remove(key);
 
-            messages.Add(key, new ProgressMessage { Text = text, Status = PorgressStatus.InProgress });
+            messages.Add(key, new ProgressMessage { Text = text, Status = ProgressStatus.InProgress });
 
             // Values is the same collection, so the grid re-reads its rows only from a new source.
             dataGridMessages.ItemsSource = null;
@@ -45,7 +45,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
         {
             if (messages.ContainsKey(key))
             {
-                messages[key].Status = PorgressStatus.Completed;
+                messages[key].Status = ProgressStatus.Completed;
                 // The grid only re-reads rows when the source changes, because ProgressMessage
                 // raises no change events and Values is the same collection.
                 dataGridMessages.ItemsSource = null;
@@ -60,7 +60,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
             // An empty set counts as all completed, so CancelAll always closes the window.
             foreach (var p in messages.Values)
             {
-                if(p.Status == PorgressStatus.InProgress)
+                if(p.Status == ProgressStatus.InProgress)
                     return;
             }
 
@@ -71,7 +71,7 @@ namespace QUASAREL.Common.UI.Controls.NotificationDialog
         }
     }
 
-    public enum PorgressStatus
+    public enum ProgressStatus
     {
         InProgress = 0,
         Completed
