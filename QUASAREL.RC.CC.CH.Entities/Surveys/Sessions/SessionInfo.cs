@@ -26,7 +26,7 @@ namespace QUASAREL.RC.CC.CH.Entities.Surveys.Sessions
 		/// <summary>
 		/// The login of the user that started the session.
 		/// </summary>
-        private string _logonId;
+        private string _logonName;
         /// <summary>
         /// The first name of the user that started the session.
         /// </summary>
@@ -60,12 +60,12 @@ namespace QUASAREL.RC.CC.CH.Entities.Surveys.Sessions
 		}
 
         /// <summary>
-        /// Reads and writes the _logonId field; the property and field names differ.
+        /// Reads and writes the _logonName field; the property and field names differ.
         /// </summary>
         public string LogonName
         {
-            get { return _logonId; }
-            set { _logonId = value; }
+            get { return _logonName; }
+            set { _logonName = value; }
         }
         public string UserFirstName
         {
