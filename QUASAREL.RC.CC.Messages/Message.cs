@@ -77,7 +77,6 @@ namespace QUASAREL.RC.CC.Messages
             }
             catch (Exception e)
             {
-                message = null;
                 // The whole incoming XML is put into the exception text, so the message may be
                 // long.
                 throw new Exception(String.Format("Failed to deserialize {0} {1}", typeof(Message).ToString(), messageXml), e);

@@ -68,7 +68,7 @@ namespace QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation
 
         #endregion Public Methods
 
-        #region Construicton
+        #region Construction
 
         /// <summary>
         /// Clear sets the state to not on hold, no music and no monitoring. Guid, HuntGroupSip and
@@ -79,7 +79,7 @@ namespace QUASAREL.RC.CC.Messages.Communicator.Lync.Conversation
             Clear();
         }
 
-        #endregion Construciton
+        #endregion Construction
 
         #region Private Methods
 
