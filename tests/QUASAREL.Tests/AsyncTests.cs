@@ -14,8 +14,8 @@ namespace QUASAREL.Tests
             public readonly ManualResetEvent UnhandledSeen = new ManualResetEvent(false);
             public override string Describe() { return "worker"; }
             protected override void OnException(Exception ex) { Unhandled = ex; UnhandledSeen.Set(); }
-            public AsyncProcess Run(ProcessWork work, AsyncRootProcessCompleted completed) { return BeginAsyncProcess2(work, completed, Threading.Worker); }
-            public AsyncProcess Run(ProcessWork work) { return BeginAsyncProcess2(work); }
+            public AsyncProcess Run(ProcessWork work, AsyncRootProcessCompleted completed) { return BeginAsyncProcess(work, completed, Threading.Worker); }
+            public AsyncProcess Run(ProcessWork work) { return BeginAsyncProcess(work); }
         }
 
         class Target : ISelfDescriptor

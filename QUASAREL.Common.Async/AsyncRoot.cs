@@ -57,12 +57,12 @@ namespace QUASAREL.Common.Async
         /// Uses the default completion callback, which rethrows a failure of the work on the worker
         /// thread; that rethrow then reaches OnException.
         /// </summary>
-        protected AsyncProcess BeginAsyncProcess2(ProcessWork processWork, Threading threading = Threading.Pooled)
+        protected AsyncProcess BeginAsyncProcess(ProcessWork processWork, Threading threading = Threading.Pooled)
         {
-            return BeginAsyncProcess2(processWork, new AsyncRootProcessCompleted(AsyncProcessCallbackDefault), threading);
+            return BeginAsyncProcess(processWork, new AsyncRootProcessCompleted(AsyncProcessCallbackDefault), threading);
         }
 
-        protected AsyncProcess BeginAsyncProcess2(ProcessWork processWork, AsyncRootProcessCompleted asyncProcessCompleted, Threading threading = Threading.Pooled)
+        protected AsyncProcess BeginAsyncProcess(ProcessWork processWork, AsyncRootProcessCompleted asyncProcessCompleted, Threading threading = Threading.Pooled)
         {
             Verify.Reference(processWork, "processWork");
             Verify.Reference(asyncProcessCompleted, "asyncProcessCompleted");
@@ -72,7 +72,7 @@ namespace QUASAREL.Common.Async
 
             try
             {
-                asyncProcess = new AsyncProcess(this, processWork, asyncProcessCompleted, new AsyncProcess.AsyncProcessUnahndledException(this.OnException));
+                asyncProcess = new AsyncProcess(this, processWork, asyncProcessCompleted, new AsyncProcess.AsyncProcessUnhandledException(this.OnException));
 
                 switch (threading)
                 {

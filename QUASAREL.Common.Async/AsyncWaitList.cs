@@ -19,7 +19,7 @@ namespace QUASAREL.Common.Async
         {
             if(null != array)
             {
-                list.AddRange((array));
+                list.AddRange(array);
             }
         }
 

@@ -28,7 +28,7 @@ namespace QUASAREL.Common.Async
         // public methods
         public override string Describe()
         {
-            return string.Format("QUASAREL.Common.Async.AsyncException");
+            return "QUASAREL.Common.Async.AsyncException";
         }
 
         // protected methods
@@ -42,7 +42,7 @@ namespace QUASAREL.Common.Async
         public void Execute()
         {
             // The returned process is not kept, so nothing can wait on the handler.
-            BeginAsyncProcess2(ExecuteExceptionHandler);
+            BeginAsyncProcess(ExecuteExceptionHandler);
         }
 
         // private methods

@@ -7,7 +7,7 @@ namespace QUASAREL.Common.Async
     public partial class AsyncProcess : IDisposable
     {
         // delegates
-        internal delegate void AsyncProcessUnahndledException(System.Exception exception);
+        internal delegate void AsyncProcessUnhandledException(System.Exception exception);
 
         // enums
         public enum Timeout
@@ -27,12 +27,12 @@ namespace QUASAREL.Common.Async
         private bool completed = false;
         private AsyncRoot.ProcessWork processWork = null;
         private AsyncRoot.AsyncRootProcessCompleted asyncProcessCompleted = null;
-        private AsyncProcessUnahndledException asyncProcessUnhandledException = null;
+        private AsyncProcessUnhandledException asyncProcessUnhandledException = null;
         private object syncAccess = new object();
         private System.Exception exception = null;
 
         // internal constructors
-        internal AsyncProcess(AsyncRoot root, AsyncRoot.ProcessWork processWork, AsyncRoot.AsyncRootProcessCompleted asyncProcessCompleted, AsyncProcessUnahndledException asyncProcessUnhandledException)
+        internal AsyncProcess(AsyncRoot root, AsyncRoot.ProcessWork processWork, AsyncRoot.AsyncRootProcessCompleted asyncProcessCompleted, AsyncProcessUnhandledException asyncProcessUnhandledException)
         {
             Verify.Reference(root, "root");
             Verify.Reference(processWork, "processWork");

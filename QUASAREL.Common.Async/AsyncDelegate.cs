@@ -50,7 +50,7 @@ namespace QUASAREL.Common.Async
             Verify.Reference(t, "t");
 
             this.t = t;
-            }
+        }
 
         public ActivityStatus Status
         {
@@ -132,17 +132,17 @@ namespace QUASAREL.Common.Async
         {
             try
             {
-                AsyncDelegate<T> AsyncDelegate = (AsyncDelegate<T>)obj;
+                AsyncDelegate<T> asyncDelegate = (AsyncDelegate<T>)obj;
 
-                if(null != AsyncDelegate.delegateRegistrar)
+                if(null != asyncDelegate.delegateRegistrar)
                 {
                     // Each delegate runs in its own try, so an exception from one is swallowed and
                     // the rest of the invocation list still runs.
-                    foreach (AsyncDelegate<T>.Delegate registered in AsyncDelegate.delegateRegistrar.GetInvocationList())
+                    foreach (AsyncDelegate<T>.Delegate registered in asyncDelegate.delegateRegistrar.GetInvocationList())
                     {
                         try
                         {
-                            registered(AsyncDelegate.t);
+                            registered(asyncDelegate.t);
                         }
                         catch
                         {
@@ -152,11 +152,11 @@ namespace QUASAREL.Common.Async
                 
                 // Clearing under the lock stops further registration and releases the delegates
                 // and the target for collection.
-                lock(AsyncDelegate.syncAccess)
+                lock(asyncDelegate.syncAccess)
                 {
-                    AsyncDelegate.delegateRegistrar = null;
-                    AsyncDelegate.t = default(T);
-                    AsyncDelegate.status = ActivityStatus.Terminated;
+                    asyncDelegate.delegateRegistrar = null;
+                    asyncDelegate.t = default(T);
+                    asyncDelegate.status = ActivityStatus.Terminated;
                 }
             }
             #pragma warning disable 168
