@@ -129,11 +129,9 @@ namespace QUASAREL.RC.CommunicatorContext.Common
 		public static string GetCurrentPresenceName(Conversation lyncConversation)
 		{
 			// should be always the supervisor
-			{
-				LyncClient client = LyncClient.GetClient();
-				object presenceName = client.Self.Contact.GetContactInformation(ContactInformationType.DisplayName);
-				return null != presenceName ? presenceName.ToString() : "Supervisor";
-			}
+			LyncClient client = LyncClient.GetClient();
+			object presenceName = client.Self.Contact.GetContactInformation(ContactInformationType.DisplayName);
+			return null != presenceName ? presenceName.ToString() : "Supervisor";
 		}
 
 

@@ -58,15 +58,15 @@ namespace QUASAREL.RC.CommunicatorContext.Operators
         // Open phone call UI.
         private void OpenPhoneCall(string phone)
         {
-            string html = "http://203.0.113.2:8888/phonecall.aspx?phoneNr={0}";
-            html = string.Format(html, phone);
-            HtmlPage.Window.Navigate(new Uri(html), "__blank", "fullscreen=no,status=yes,toolbar=no,location=no,menubar=no,directories=no,resizable=yes,scrollbars=yes");
+            string url = "http://203.0.113.2:8888/phonecall.aspx?phoneNr={0}";
+            url = string.Format(url, phone);
+            HtmlPage.Window.Navigate(new Uri(url), "__blank", "fullscreen=no,status=yes,toolbar=no,location=no,menubar=no,directories=no,resizable=yes,scrollbars=yes");
         }
 
         /// <summary>
         /// Raises the base-class button event with ButtonType.RecorderPause.
         /// </summary>
-        private void buttoCardDataProtection_Click(object sender, RoutedEventArgs e)
+        private void buttonCardDataProtection_Click(object sender, RoutedEventArgs e)
         {
             this.HandleButtonClicked(sender, new ButtonsEventArgs(ButtonType.RecorderPause));
         }

@@ -83,7 +83,7 @@ namespace QUASAREL.Tests
             Assert.Single(Regex.Matches(Act(host, "click agentControls/buttonHold"), Regex.Escape(Sent("Communicator.Lync.Conversation.Hold"))));
             Context(host, new Info { IsOnHold = true });
             Assert.Contains(Sent("Communicator.Lync.Conversation.Resume"), Act(host, "click agentControls/buttonResume"));
-            Assert.Contains(Sent("Communicator.Lync.Recorder.Pause"), Act(host, "click buttoCardDataProtection"));
+            Assert.Contains(Sent("Communicator.Lync.Recorder.Pause"), Act(host, "click buttonCardDataProtection"));
 
             string classification = Act(host, "select comboBoxClassification 1");
             Assert.Contains(Sent("Communicator.Lync.Context.Classification"), classification);

@@ -40,13 +40,11 @@ namespace QUASAREL.RC.CommunicatorContext.Common.WS
 				// Both limits are set to the Int32 maximum so large responses are not rejected by
 				// the binding's default size limits.
 				binding.MaxBufferSize = System.Int32.MaxValue;
-				binding.MaxReceivedMessageSize = 2147483647;
+				binding.MaxReceivedMessageSize = System.Int32.MaxValue;
 
 				EndpointAddress endPoint = new EndpointAddress(proxyPath);
 
-				ProxySoapClient ret = new ProxySoapClient(binding, endPoint);
-
-				return ret;
+				return new ProxySoapClient(binding, endPoint);
 			}
 		}
 	}
