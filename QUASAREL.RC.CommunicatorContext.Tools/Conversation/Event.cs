@@ -82,8 +82,7 @@ namespace QUASAREL.RC.CommunicatorContext.Tools.Conversation
                     TimeSpan longDur = new TimeSpan(durationFromBeginningTicks.Value);
                     // The difference can be negative when the stored offset is shorter than the
                     // event's duration.
-                    TimeSpan? result = longDur - dur;
-                    return result;
+                    return longDur - dur;
                 }
             }
         }
@@ -105,8 +104,7 @@ namespace QUASAREL.RC.CommunicatorContext.Tools.Conversation
                 {
                     // Wraps the offset as a DateTime counted from 01/01/0001, which suits
                     // time-of-day display; a negative offset throws here.
-                    DateTime dateTime = new DateTime(tspan.Value.Ticks);
-                    return dateTime;
+                    return new DateTime(tspan.Value.Ticks);
                 }
             }
         }
@@ -119,7 +117,7 @@ namespace QUASAREL.RC.CommunicatorContext.Tools.Conversation
             get
             {
                 // Without both ends there is no duration, so null is returned instead of a guess.
-                if (!Occurred.HasValue  || !Ended.HasValue)
+                if (!Occurred.HasValue || !Ended.HasValue)
                 {
                     return null;
                 }
@@ -127,8 +125,7 @@ namespace QUASAREL.RC.CommunicatorContext.Tools.Conversation
                 {
                     // Ended earlier than Occurred gives a negative TimeSpan, which DurationDT
                     // cannot turn into a DateTime.
-                    TimeSpan tspan = Ended.Value - Occurred.Value;
-                    return tspan;
+                    return Ended.Value - Occurred.Value;
                 }
             }
         }
@@ -150,8 +147,7 @@ namespace QUASAREL.RC.CommunicatorContext.Tools.Conversation
                 {
                     // A 90 s duration becomes 00:01:30 on 01/01/0001; only the time part is
                     // meaningful.
-                    DateTime dateTime = new DateTime(tspan.Value.Ticks);
-                    return dateTime;
+                    return new DateTime(tspan.Value.Ticks);
                 }
             }
         }
