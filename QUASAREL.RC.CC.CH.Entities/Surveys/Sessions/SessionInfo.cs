@@ -60,7 +60,7 @@ namespace QUASAREL.RC.CC.CH.Entities.Surveys.Sessions
 		}
 
         /// <summary>
-        /// Reads and writes the _logonName field; the property and field names differ.
+        /// Reads and writes the _logonName field.
         /// </summary>
         public string LogonName
         {
